@@ -1,0 +1,71 @@
+namespace Atrium.Infrastructure.Configuration;
+
+/// <summary>
+/// Members carry implicit values from 0 upward in declaration order, so inserting or reordering
+/// shifts every later value; append new projects at the end if values are stored.
+/// </summary>
+public enum ProjectName
+{
+    /// <summary>
+    /// None takes value 0, the default of an uninitialised ProjectName.
+    /// </summary>
+    None,
+    Rentetia,
+    CallaZo,
+    RENROFEN,
+    KWS,
+    RVKABO,
+    MIVOTRA,
+    MIVOTRABarcode,
+    JALRIRO,
+    PRIRITOTaxi,
+    PRIRITOBarcode,
+    VKP,
+    VRRABO,
+    VRREH,
+    DORLERIX,
+    ELVINEX,
+    WL,
+    RALLATRO,
+    WELVITRA,
+    BE,
+    RVV,
+    PELDALIN,
+    RALMEVEL,
+    TAF,
+    RALRAREL,
+    WELRIREX,
+    InitMth,
+    SDN,
+    ST,
+    InitPab,
+    InitHildesheim,
+    CYRIVO,
+    CYRIVOKassa,
+    SYTEVO,
+    SYTEVOKassa,
+    RALDAZA,
+    RALDAZAKassa,
+    BELRENIA,
+    BELRENIAKassa,
+    MELRAVEX,
+    ICG,
+    TPS,
+    SupportTool,
+    DE,
+    DTS,
+    INVGABO,
+    GARLEVAN,
+    UHK,
+    PABABO,
+    Support,
+    SWS,
+    VELROBEX,
+    NVG,
+    WB,
+    PRG,
+    NORVETOR,
+    SVE,
+    CHAM,
+    SWH
+}

@@ -1,0 +1,22 @@
+using System.Xml.Serialization;
+
+namespace Atrium.Modules.AccessControl;
+
+/// <summary>
+/// ViewModel zum Überschreiben des Passworts.
+/// </summary>
+[XmlInclude(typeof(Account))]
+public sealed class OverridePasswordViewModel
+{
+    /// <summary>
+    /// Gets or sets the Account.
+    /// </summary>
+    /// <value>Account.</value>
+    public Account? Account { get; set; }
+
+    /// <summary>
+    /// Gets or sets the new password.
+    /// </summary>
+    /// <value>New password.</value>
+    public string? NewPassword { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace Atrium.Modules.AtriumStamm
+{
+    /// <summary>
+    /// Rumpfinformationen für Selektionen
+    /// </summary>
+    public sealed class AtrBuchungsKreisSelection : Atrium.Domain.CodeLongTextEntity<int>
+    {
+    }
+}

@@ -1,0 +1,16 @@
+namespace Atrium.Modules.AtriumStamm
+{
+    using Atrium.Domain;
+    using Eos;
+
+    /// <summary>
+    /// Rumpfinformationen für Selektionen
+    /// </summary>
+    public sealed class AtrLandSelection : Atrium.Domain.CodeLongTextEntity<string>
+    {
+        /// <summary>
+        /// ISO3 (max. 3 Zeichen)
+        /// </summary>
+        public string Iso3 { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Atrium.Modules.WL.Stammdaten;
+
+/// <summary>
+/// Ticket type reference entry, inactive by default.
+/// </summary>
+public class WlFahrAusweis : DbEntity
+{
+    public string? Id { get; set; }
+    public string? Bezeichnung { get; set; }
+    public int? SortOrder { get; set; }
+    public bool Aktiv { get; set; } = false;
+}

@@ -1,0 +1,11 @@
+using MessagePack;
+
+namespace Atrium.Modules.VertriebsSystem;
+
+/// <summary>
+///     Selektierklasse Haarfarbe
+/// </summary>
+[MessagePackObject]
+public sealed class Haarfarbe : StringCodeLongTextEntity
+{
+}

@@ -1,0 +1,11 @@
+namespace Atrium.Infrastructure
+{
+    public interface IBackgroundModule
+    {
+        /// <summary>
+        /// StartBackgroundTask and StopBackgroundTask are expected to be called as a pair.
+        /// </summary>
+        void StartBackgroundTask();
+        void StopBackgroundTask();
+    }
+}
