@@ -2,6 +2,7 @@ namespace Atrium.Communication
 {
     using System;
     using System.Collections.Generic;
+    using System.Collections.Specialized;
     using System.IO;
     using Atrium.Authorization;
     using Atrium.Communication.Parser;

@@ -33,7 +33,7 @@ namespace Atrium.Communication.Standard.Connections
             Assert.NotNull(authenticationTypeProvider, nameof(authenticationTypeProvider));
             Assert.NotNull(networkCredentialsProvider, nameof(networkCredentialsProvider));
 
-            if (authenticationTypeProvider.Authentication == AuthenticationType.Windows)
+            if (authenticationTypeProvider.Authentication == AuthenticationType.Ntlm)
             {
                 // Windows sign-in goes through WinHttp, and the credentials provider is not used
                 // on that path.

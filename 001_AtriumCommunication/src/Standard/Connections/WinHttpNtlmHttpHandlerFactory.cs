@@ -28,7 +28,7 @@ namespace Atrium.Communication.Standard.Connections
             Assert.NotNull(authenticationTypeProvider, nameof(authenticationTypeProvider));
 
             // Only Windows authentication is handled here, and any other type throws below.
-            if(authenticationTypeProvider.Authentication == AuthenticationType.Windows)
+            if(authenticationTypeProvider.Authentication == AuthenticationType.Ntlm)
             {
                 // The current process identity is sent through DefaultCredentials, and a
                 // credentials provider is ignored.
