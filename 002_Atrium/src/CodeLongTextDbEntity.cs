@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using MessagePack;
+using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Atrium
 {

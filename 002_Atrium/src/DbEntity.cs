@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using MessagePack;
+using KeyAttribute = MessagePack.KeyAttribute;
 using Atrium.Infrastructure.Database;
 
 namespace Atrium

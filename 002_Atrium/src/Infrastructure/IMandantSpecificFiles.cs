@@ -9,7 +9,7 @@ namespace Atrium.Infrastructure
     /// </summary>
     public sealed class MtFileEntry
     {
-        public Modules.MobileTerminal.MtFileKey Key { get; set; }
+        public global::Atrium.Modules.DokumentenArchiv.FileKey Key { get; set; }
 
         public DateTime Datum { get; set; }
 
@@ -35,7 +35,7 @@ namespace Atrium.Infrastructure
 
         public MtFileEntry()
         {
-            Key = new Modules.MobileTerminal.MtFileKey();
+            Key = new global::Atrium.Modules.DokumentenArchiv.FileKey();
         }
     }
 
@@ -44,7 +44,7 @@ namespace Atrium.Infrastructure
     /// </summary>
     public sealed class DeltaMtFileEntry
     {
-        public Modules.MobileTerminal.MtFileKey Key { get; set; }
+        public global::Atrium.Modules.DokumentenArchiv.FileKey Key { get; set; }
 
         public int Version { get; set; }
     }

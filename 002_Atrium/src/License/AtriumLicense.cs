@@ -1,4 +1,3 @@
-using Atrium.Commands;
 using Atrium.Infrastructure;
 using Atrium.Infrastructure.Authentication;
 using Atrium.Infrastructure.Configuration;

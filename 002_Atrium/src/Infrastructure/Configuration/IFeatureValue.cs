@@ -1,5 +1,4 @@
 using Atrium.License;
-using Atrium.Modules.DTV;
 using Eos.Storage;
 using System.Xml.Serialization;
 
@@ -113,12 +112,11 @@ namespace Atrium.Infrastructure.Configuration
         public bool LastSchichtUpdateDatumEnabled { get; set; }
 
         /// <summary>
-        /// Returns a MonitorFeaturesConfig, not this type, so the clone no longer uses this class's
-        /// RegisterExtraTypes.
+        /// Returns a copy of this config with every flag and the column header copied.
         /// </summary>
         public IMonitorFeaturesConfig DeepClone()
         {
-            return new MonitorFeaturesConfig()
+            return new AtriumWebMonitorFeaturesConfig()
             {
                 LastUserColumnHeader = LastUserColumnHeader,
                 LastUserEnabled = LastUserEnabled,

@@ -1,10 +1,10 @@
 namespace Atrium.License.LicenseSettings
 {
     /// <summary>
-    /// Returns permission rules as pairs of section name and rule.
+    /// Returns the permission tokens as pairs of token and UI group token (null without a group).
     /// </summary>
     public interface IBerechtigungSystemConfig
     {
-        public (string SectionName, string Rule)[] GetConfig();
+        public (string berechtigungToken, string? uiGroupToken)[] GetConfig();
     }
 }

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Atrium.Abstractions;
 using Atrium.Modules.WL.PersonalStamm;
 using Eos;
 using Eos.Domain;
-using Eos.Extensibility;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 using Atrium.Modules.AccessControl.Web;

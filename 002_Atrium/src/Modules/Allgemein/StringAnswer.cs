@@ -22,12 +22,12 @@ public sealed class StringAnswer
 
 
     /// <summary>
-    /// Any value other than true maps to AnswerType.Failure. No other AnswerType can come from this
+    /// Any value other than true maps to AnswerType.Warning. No other AnswerType can come from this
     /// constructor.
     /// </summary>
     public StringAnswer(string message, bool successful)
     {
         Message = message;
-        Type = successful ? AnswerType.Success : AnswerType.Failure;
+        Type = successful ? AnswerType.Ok : AnswerType.Warning;
     }
 }

@@ -4,7 +4,7 @@ namespace Atrium.Modules.AtriumStamm
     /// Beschreibung
     /// </summary>
     [System.ComponentModel.DataAnnotations.Schema.Table("ATR_BuchungsKreis")]
-    public sealed class AtrBuchungsKreis : Atrium.Infrastructure.DbEntity
+    public sealed class AtrBuchungsKreis : Atrium.DbEntity
     {
         /// <summary>
         /// Mandant Id

@@ -3,7 +3,7 @@ namespace Atrium.Modules.AtriumStamm
     /// <summary>
     /// Übersicht eines Buchungskreises
     /// </summary>
-    public sealed class AtrBuchungsKreisOverview : Atrium.Infrastructure.DbEntity
+    public sealed class AtrBuchungsKreisOverview : Atrium.DbEntity
     {
         /// <summary>
         /// Mandant Id

@@ -3,7 +3,7 @@ namespace Atrium.Modules.AtriumStamm
     /// <summary>
     /// Rumpfinformationen für Selektionen
     /// </summary>
-    public sealed class AtrBuchungsKreisSelection : Atrium.Domain.CodeLongTextEntity<int>
+    public sealed class AtrBuchungsKreisSelection : Atrium.CodeLongTextEntity<int>
     {
     }
 }

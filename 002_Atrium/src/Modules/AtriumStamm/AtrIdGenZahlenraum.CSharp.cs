@@ -3,7 +3,7 @@ namespace Atrium.Modules.AtriumStamm
     /// <summary>
     /// Beschreibung
     /// </summary>
-    public sealed class AtrIdGenZahlenraum : Atrium.Infrastructure.DbEntity
+    public sealed class AtrIdGenZahlenraum : Atrium.DbEntity
     {
         /// <summary>
         /// ZahlenraumId

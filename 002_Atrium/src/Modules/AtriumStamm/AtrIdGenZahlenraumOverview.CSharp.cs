@@ -3,7 +3,7 @@ namespace Atrium.Modules.AtriumStamm
     /// <summary>
     /// Übersicht eines IdGeneratorZahlenraums
     /// </summary>
-    public sealed class AtrIdGenZahlenraumOverview : Atrium.Infrastructure.DbEntity
+    public sealed class AtrIdGenZahlenraumOverview : Atrium.DbEntity
     {
         /// <summary>
         /// ZahlenraumId

@@ -3,7 +3,7 @@ namespace Atrium.Modules.AtriumStamm
     /// <summary>
     /// Beschreibung
     /// </summary>
-    public sealed class AtrLand : Atrium.Infrastructure.DbEntity
+    public sealed class AtrLand : Atrium.DbEntity
     {
         /// <summary>
         /// Land ID (max. 3 Zeichen)

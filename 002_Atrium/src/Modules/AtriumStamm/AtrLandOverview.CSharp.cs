@@ -3,7 +3,7 @@ namespace Atrium.Modules.AtriumStamm
     /// <summary>
     /// Übersicht eines Landes
     /// </summary>
-    public sealed class AtrLandOverview : Atrium.Infrastructure.DbEntity
+    public sealed class AtrLandOverview : Atrium.DbEntity
     {
         /// <summary>
         /// Land ID (max. 3 Zeichen)

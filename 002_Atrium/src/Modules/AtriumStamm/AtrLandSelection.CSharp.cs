@@ -1,12 +1,12 @@
 namespace Atrium.Modules.AtriumStamm
 {
-    using Atrium.Domain;
+    using Atrium;
     using Eos;
 
     /// <summary>
     /// Rumpfinformationen für Selektionen
     /// </summary>
-    public sealed class AtrLandSelection : Atrium.Domain.CodeLongTextEntity<string>
+    public sealed class AtrLandSelection : Atrium.CodeLongTextEntity<string>
     {
         /// <summary>
         /// ISO3 (max. 3 Zeichen)

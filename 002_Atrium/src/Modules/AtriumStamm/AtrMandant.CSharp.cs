@@ -3,7 +3,7 @@ namespace Atrium.Modules.AtriumStamm
     /// <summary>
     /// DO für das Mandant
     /// </summary>
-    public sealed class AtrMandant : Atrium.Infrastructure.DbEntity, Atrium.Infrastructure.Input.IHasImage
+    public sealed class AtrMandant : Atrium.DbEntity, Atrium.Infrastructure.Input.IHasImage
     {
         /// <summary>
         /// Mandant Id

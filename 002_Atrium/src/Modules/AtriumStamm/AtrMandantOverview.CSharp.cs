@@ -3,7 +3,7 @@ namespace Atrium.Modules.AtriumStamm
     /// <summary>
     /// Textreduzierte Entität für Overviewlisten
     /// </summary>
-    public sealed class AtrMandantOverview : Atrium.Infrastructure.DbEntity
+    public sealed class AtrMandantOverview : Atrium.DbEntity
     {
         /// <summary>
         /// Mandant Id

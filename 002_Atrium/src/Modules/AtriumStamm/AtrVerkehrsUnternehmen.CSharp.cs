@@ -3,7 +3,7 @@ namespace Atrium.Modules.AtriumStamm
     /// <summary>
     /// Beschreibung
     /// </summary>
-    [Eos.Domain.Annotations.EntityFeature(Sort = true, Aktiv = true, UserFlag1 = true)]
+    [EntityFeature(Sort = true, Aktiv = true, UserFlag1 = true)]
     public sealed class AtrVerkehrsUnternehmen : Atrium.Modules.AtriumStamm.BaseEntityTemplate
     {
         /// <summary>

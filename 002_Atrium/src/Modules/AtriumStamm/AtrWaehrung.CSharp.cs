@@ -4,7 +4,7 @@ namespace Atrium.Modules.AtriumStamm
     /// Beschreibung
     /// </summary>
 #pragma warning disable CS0659
-    public sealed class AtrWaehrung : Atrium.Infrastructure.DbEntity<int>
+    public sealed class AtrWaehrung : Atrium.DbEntity<int>
     {
         /// <summary>
         /// Ruft die Entität-ID ab.

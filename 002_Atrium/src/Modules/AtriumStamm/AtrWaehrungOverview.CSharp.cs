@@ -4,7 +4,7 @@ namespace Atrium.Modules.AtriumStamm
     /// Übersicht einer Waehrung
     /// </summary>
 #pragma warning disable CS0659
-    public sealed class AtrWaehrungOverview : Atrium.Infrastructure.DbEntity<int>
+    public sealed class AtrWaehrungOverview : Atrium.DbEntity<int>
     {
         /// <summary>
         /// Ruft die Entität-ID ab.

@@ -3,7 +3,7 @@ namespace Atrium.Modules.AtriumStamm
     /// <summary>
     /// Beschreibung
     /// </summary>
-    public sealed class AtrWaehrungsKurs : Atrium.Infrastructure.DbEntity
+    public sealed class AtrWaehrungsKurs : Atrium.DbEntity
     {
         /// <summary>
         /// Währungskurs Id

@@ -3,7 +3,7 @@ namespace Atrium.Modules.AtriumStamm
     /// <summary>
     /// Beschreibung
     /// </summary>
-    public sealed class DaDokument : Atrium.Infrastructure.DbEntity
+    public sealed class DaDokument : Atrium.DbEntity
     {
         /// <summary>
         /// Mandant Id

@@ -10,7 +10,7 @@ namespace Atrium.Modules.AtriumStamm
     /// <summary>
     /// Beschreibung
     /// </summary>
-    public sealed class DaFile : Atrium.Infrastructure.DbEntity, Eos.ICloner<Atrium.Modules.AtriumStamm.DaFile>, System.IEquatable<Atrium.Modules.AtriumStamm.DaFile>
+    public sealed class DaFile : Atrium.DbEntity, Eos.ICloner<Atrium.Modules.AtriumStamm.DaFile>, System.IEquatable<Atrium.Modules.AtriumStamm.DaFile>
     {
         /// <summary>
         /// Mandant Id

@@ -3,7 +3,7 @@ namespace Atrium.Modules.AtriumStamm
     /// <summary>
     /// Übersicht einer Datei
     /// </summary>
-    public sealed class DaFileOverview : Atrium.Infrastructure.DbEntity, System.ComponentModel.INotifyPropertyChanged
+    public sealed class DaFileOverview : Atrium.DbEntity, System.ComponentModel.INotifyPropertyChanged
     {
         /// <summary>
         /// This is the backing field for Aktiv, the only property here that raises PropertyChanged.

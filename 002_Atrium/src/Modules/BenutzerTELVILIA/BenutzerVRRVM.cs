@@ -1,5 +1,3 @@
-using Atrium.Modules.TELVILIA;
-using Eos.ResultHandling;
 
 namespace Atrium.Modules.BenutzerTELVILIA;
 

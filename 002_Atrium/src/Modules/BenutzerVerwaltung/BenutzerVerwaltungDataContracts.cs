@@ -1,4 +1,3 @@
-using Atrium.Modules.TELVILIA;
 
 namespace Atrium.Modules.Benutzerverwaltung;
 

@@ -6,9 +6,9 @@ namespace Atrium.Modules.Datentransfer
     {
         public Mandant Mandant { get; set; }
 
-        public IAtriumSessionContext AtriumSessionContext { get; set; }
+        public IDatabaseSessionContext AtriumSessionContext { get; set; }
 
-        public DatentransferSuccessMessage(Mandant mandant, IAtriumSessionContext atriumSessionContext)
+        public DatentransferSuccessMessage(Mandant mandant, IDatabaseSessionContext atriumSessionContext)
         {
             Mandant = mandant;
             AtriumSessionContext = atriumSessionContext;

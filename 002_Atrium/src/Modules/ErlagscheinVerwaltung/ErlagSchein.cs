@@ -1,6 +1,4 @@
 using System;
-using Eos.ComponentModel;
-using Atrium.Infrastructure.Extensions;
 
 namespace Atrium.Modules.ErlagscheinVerwaltung
 {

@@ -4,7 +4,6 @@ using System.Globalization;
 using Eos;
 using JetBrains.Annotations;
 
-using Atrium.Common;
 
 namespace Atrium.Modules.FahrausweisPrueferVerwaltung
 {

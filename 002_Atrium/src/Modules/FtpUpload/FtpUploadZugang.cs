@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using JetBrains.Annotations;
-using Atrium.Infrastructure.Database.Entity;
 
 namespace Atrium.Modules.FtpUpload
 {

@@ -1,5 +1,4 @@
 using System;
-using Atrium.Infrastructure.Database.Entity;
 
 namespace Atrium.Modules.FtpUpload
 {

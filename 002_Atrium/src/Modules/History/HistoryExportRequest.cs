@@ -1,5 +1,4 @@
 using System;
-using Atrium.Common;
 
 namespace Atrium.Modules.History
 {

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using MessagePack;
 
-using Atrium.Extensions;
 using Atrium.Infrastructure.Database;
-using Atrium.Infrastructure.Database.Entity;
 using Atrium.Infrastructure.Database.UnitOfWork;
 
 namespace Atrium.Modules.History

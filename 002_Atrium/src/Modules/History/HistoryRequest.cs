@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using JetBrains.Annotations;
 
-using Atrium.Common;
 
 namespace Atrium.Modules.History
 {

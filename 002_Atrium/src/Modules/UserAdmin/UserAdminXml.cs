@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using JetBrains.Annotations;
 
 using Atrium.Modules.FahrausweisPrueferVerwaltung;
-using Atrium.Modules.WL.MandantenStamm;
 using Atrium.Modules.WL.PersonalStamm;
-using Atrium.Common;
 
 namespace Atrium.Modules.UserAdmin
 {

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using Atrium.Modules.MobileTerminal;
 using Atrium.Modules.MobileTerminal.Sams;
-using Atrium.Modules.Mde;
 using Atrium.Modules.WL.PersonalStamm;
 using Eos;
 using MessagePack;
@@ -149,7 +148,7 @@ public sealed class VerbindungsToken : IVerbindungsToken, ICloner<IVerbindungsTo
         // counts as equal when both are null.
         return other != null &&
                Key.Equals(other.Key) &&
-               TokenId == TokenId &&
+               TokenId == other.TokenId &&
                string.Equals(Token, other.Token, StringComparison.OrdinalIgnoreCase) &&
                AccountId == other.AccountId &&
                MandantId == other.MandantId &&

@@ -52,7 +52,7 @@ public sealed class VerbindungsTokenConnectionInfo : IVerbindungsTokenConnection
         // Size and BytesPerSecond do not take part in the comparison.
         return other != null &&
                Key.Equals(other.Key) &&
-               TokenId == TokenId &&
+               TokenId == other.TokenId &&
                string.Equals(Token, other.Token, StringComparison.OrdinalIgnoreCase) &&
                MandantId == other.MandantId &&
                string.Equals(SoftwareVersion, other.SoftwareVersion, StringComparison.OrdinalIgnoreCase) &&

@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using Eos;
 using Eos.Domain;
 using MessagePack;
+using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Atrium.Modules.WL
 {

@@ -1,4 +1,3 @@
-using Atrium.Misc;
 using Eos.Storage;
 
 namespace Atrium.Desktop.Modules.PersoDruSettings

@@ -1,6 +1,4 @@
 using System;
-using Atrium.Infrastructure.Database.Entity;
-using Atrium.Infrastructure.Entity;
 
 namespace Atrium.Modules.Formulare.Records
 {

@@ -2,6 +2,7 @@ using System.ComponentModel.DataAnnotations;
 using Atrium.Modules.AccessControl;
 using Atrium.Modules.WL.VerfuegbarkeitsDarstellung.TagVerwaltung;
 using MessagePack;
+using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Atrium.Modules.WL.PersonalStamm;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using MessagePack;
 using JetBrains.Annotations;
-using Atrium.Common;
 using System.Xml.Serialization;
 
 namespace Atrium.Modules.Fremdsysteme.VerbundSystem.Config

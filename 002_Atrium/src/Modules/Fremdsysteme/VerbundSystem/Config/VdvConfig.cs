@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using MessagePack;
 using JetBrains.Annotations;
-using Atrium.Common;
 using System.Xml.Serialization;
 
 namespace Atrium.Modules.Fremdsysteme.VerbundSystem.Config

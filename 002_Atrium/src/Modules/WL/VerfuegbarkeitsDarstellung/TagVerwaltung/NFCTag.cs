@@ -6,7 +6,7 @@ namespace Atrium.Modules.WL.VerfuegbarkeitsDarstellung.TagVerwaltung
     /// Ein NFC Tag
     /// </summary>
     [MessagePackObject]
-    public sealed class NFCTag : DbEntity
+    public sealed class NFCTag : DbEntity, ICloner<NFCTag>
     {
         /// <summary>
         /// Id des TAGS
@@ -83,5 +83,15 @@ namespace Atrium.Modules.WL.VerfuegbarkeitsDarstellung.TagVerwaltung
         /// </summary>
         [Key(893166)]
         public bool Aktiv { get; set; }
+
+        /// <summary>
+        /// All members are values or strings; only the row version array is copied.
+        /// </summary>
+        public NFCTag DeepClone()
+        {
+            var clone = (NFCTag)MemberwiseClone();
+            clone.RV = (byte[])RV?.Clone();
+            return clone;
+        }
     }
 }

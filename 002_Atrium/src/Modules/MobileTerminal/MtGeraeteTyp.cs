@@ -1,0 +1,9 @@
+namespace Atrium.Modules.MobileTerminal;
+
+/// <summary>
+/// Kind of device of a mobile terminal.
+/// </summary>
+public enum MtGeraeteTyp
+{
+    None,
+}
