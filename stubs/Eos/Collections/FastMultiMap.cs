@@ -40,6 +40,14 @@ public sealed class FastMultiMap<TKey, TValue> : IEnumerable<KeyValuePair<TKey, 
         return found;
     }
 
+    /// <summary>The first value of the key, or <paramref name="defaultValue"/> where it has none.</summary>
+    public bool TryGetFirst(TKey key, out TValue value, TValue defaultValue)
+    {
+        var found = map.TryGetValue(key, out var values) && values.Count > 0;
+        value = found ? values[0] : defaultValue;
+        return found;
+    }
+
     public bool Remove(TKey key) => map.Remove(key);
 
     public IEnumerator<KeyValuePair<TKey, TValue>> GetEnumerator() =>
