@@ -1,5 +1,8 @@
 using Atrium.AccessControl;
+using Atrium.License;
 using Atrium.License.LicenseSettings;
+using Atrium.Modules.Berichte.BerichtVersand;
+using Atrium.Modules.Login;
 using Atrium.Modules.AccessControl;
 using Atrium.Modules.WL.PersonalStamm;
 using Atrium.Modules.WL.VerfuegbarkeitsDarstellung.TagVerwaltung;
@@ -90,5 +93,22 @@ public class AccessControlTests
             BerechtigungTokensForUIGroup = new Dictionary<string, string[]> { ["A"] = new[] { "x" }, ["B"] = new[] { "x", "y" } },
         };
         Assert.Equal(new (string, string)[] { ("x", "A"), ("x", "B"), ("y", "B") }, grouped.GetConfig());
+    }
+
+    [Fact]
+    public void Licence_answer_with_feature_configs_travels_as_xml()
+    {
+        var licence = new AtriumLicense
+        {
+            Modules = new[] { new LicenseModule("login") { FeatureTokens = new[] { "f" }, FeatureConfig = new LoginFeatureConfig { LoginTyp = LoginTyp.Ntlm, DefaultLoginName = "admin" } } },
+        };
+        var answer = new AdditionalBerichtVersandConfig(typeof(ServiceAnswer<AtriumLicense>), new ServiceAnswer<AtriumLicense>(licence));
+
+        var read = (ServiceAnswer<AtriumLicense>)new AdditionalBerichtVersandConfig { TypeString = answer.TypeString, ConfigXml = answer.ConfigXml }.Config;
+
+        Assert.Contains("AtriumResponse", answer.ConfigXml);
+        Assert.True(read.Payload.HasToken("f") && read.Payload.HasToken("login"));
+        var config = read.Payload.GetFeatureConfig<LoginFeatureConfig>();
+        Assert.Equal((LoginTyp.Ntlm, "admin"), (config.LoginTyp, config.DefaultLoginName));
     }
 }

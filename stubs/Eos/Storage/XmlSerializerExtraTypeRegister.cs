@@ -9,19 +9,19 @@ public sealed class XmlSerializerExtraTypeRegister : IXmlSerializerExtraTypeRegi
 
     private readonly ConcurrentDictionary<Type, HashSet<Type>> extraTypes = new();
 
-    public void RegisterExtraType(Type extraType, Type forType)
+    public void RegisterExtraType(Type type, Type extraType)
     {
-        var set = extraTypes.GetOrAdd(forType, _ => new HashSet<Type>());
+        var set = extraTypes.GetOrAdd(type, _ => new HashSet<Type>());
         lock (set) set.Add(extraType);
     }
 
-    /// <summary>The extra types registered for <paramref name="forType"/> and for its base types.</summary>
-    public Type[] GetExtraTypes(Type forType)
+    /// <summary>The extra types registered for <paramref name="type"/> and for its base types.</summary>
+    public Type[] GetExtraTypes(Type type)
     {
         var result = new List<Type>();
-        for (var type = forType; type is not null; type = type.BaseType)
+        for (var current = type; current is not null; current = current.BaseType)
         {
-            if (extraTypes.TryGetValue(type, out var set))
+            if (extraTypes.TryGetValue(current, out var set))
                 lock (set) result.AddRange(set.Except(result));
         }
         return result.ToArray();
