@@ -8,7 +8,6 @@ using Atrium.Modules.VertriebsSystem.ProduktStamm;
 using Eos;
 using Eos.Domain.Annotations;
 using MessagePack;
-using KeyAttribute = MessagePack.KeyAttribute;
 
 #nullable disable
 namespace Atrium.Modules.VertriebsSystem;

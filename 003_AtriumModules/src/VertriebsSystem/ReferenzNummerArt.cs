@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using Eos;
 using Eos.Domain.Annotations;
 using MessagePack;
-using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Atrium.Modules.VertriebsSystem;
 

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using Eos.Domain.Annotations;
 using MessagePack;
-using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Atrium.Modules.VertriebsSystem;
 

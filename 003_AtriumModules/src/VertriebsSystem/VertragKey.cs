@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using Atrium.Infrastructure.Database;
 using Eos;
 using MessagePack;
-using KeyAttribute = MessagePack.KeyAttribute;
 
 namespace Atrium.Modules.VertriebsSystem;
 

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Globalization;
 using System.Xml.Serialization;
 using Atrium.Modules.DokumentenArchiv;
-using Atrium.Modules.FahrtDurchfuehrung;
 using Atrium.Modules.Tarif;
 using Atrium.Modules.Tarif.ProduktRechteSystem;
 using Atrium.Modules.VertriebsSystem.Abo.Domain.FreigabeSystem;

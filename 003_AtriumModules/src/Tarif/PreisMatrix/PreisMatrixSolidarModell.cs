@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Atrium.Infrastructure.Core.Environment;
 using Atrium.Modules.VertriebsSystem;
 using Eos.Domain.Annotations;
 

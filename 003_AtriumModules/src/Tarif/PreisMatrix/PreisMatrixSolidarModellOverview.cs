@@ -1,4 +1,3 @@
-using Atrium.Infrastructure.Core.Environment;
 
 namespace Atrium.Modules.Tarif.PreisMatrix
 {

@@ -1,0 +1,5 @@
+namespace Atrium.Modules.Tarif.PreisMatrix;
+
+public enum KindStaffelung
+{
+}

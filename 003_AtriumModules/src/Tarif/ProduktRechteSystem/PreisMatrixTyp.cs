@@ -1,0 +1,5 @@
+namespace Atrium.Modules.Tarif.ProduktRechteSystem;
+
+public enum PreisMatrixTyp
+{
+}

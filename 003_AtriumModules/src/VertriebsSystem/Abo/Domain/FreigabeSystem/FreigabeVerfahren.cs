@@ -1,0 +1,5 @@
+namespace Atrium.Modules.VertriebsSystem.Abo.Domain.FreigabeSystem;
+
+public enum FreigabeVerfahren
+{
+}

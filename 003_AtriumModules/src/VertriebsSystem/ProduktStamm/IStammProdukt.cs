@@ -1,0 +1,6 @@
+namespace Atrium.Modules.VertriebsSystem.ProduktStamm;
+
+public interface IStammProdukt
+{
+    string Code { get; }
+}

@@ -1,0 +1,5 @@
+namespace Atrium.Modules.VertriebsSystem;
+
+public enum TarifTyp
+{
+}

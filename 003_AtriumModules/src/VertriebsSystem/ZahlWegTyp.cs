@@ -1,0 +1,7 @@
+namespace Atrium.Modules.VertriebsSystem;
+
+public enum ZahlWegTyp
+{
+    Barzahlung,
+    SepaAbbuchung
+}
