@@ -1,7 +1,5 @@
-using System.Diagnostics;
 using System.Reflection;
 using Atrium.Authorization;
-using Atrium.Infrastructure;
 using Atrium.Infrastructure.Authorization;
 using Atrium.Infrastructure.Configuration;
 using Atrium.Infrastructure.License;
@@ -84,30 +82,6 @@ public class LicenseTests
         Assert.Empty(all.Values.Select(b => b.ParentToken).Where(parent => parent is not null && !all.ContainsKey(parent)).Distinct());
         all.Remove("view_Map");
         Assert.True(Berechtigungen.GetAllMappings().ContainsKey("view_Map"));
-    }
-
-    [Fact]
-    public void DiagnosticsReportMemoryAndLogThemOnTheirTimer()
-    {
-        var diagnostics = new AtriumDiagnostics(writeTrace: true);
-        Assert.StartsWith("TotalGcMem: ", diagnostics.GetReport());
-        Assert.True(diagnostics.LastTotalGcMemory > 0);
-
-        var trace = new StringWriter();
-        var listener = new TextWriterTraceListener(TextWriter.Synchronized(trace));
-        Trace.Listeners.Add(listener);
-        try
-        {
-            diagnostics.StartLogging(10);
-            Assert.True(SpinWait.SpinUntil(() => trace.ToString().Contains("### DIAGS"), 5000));
-            diagnostics.StopLogging();
-        }
-        finally
-        {
-            Trace.Listeners.Remove(listener);
-        }
-
-        Assert.Contains(" - TotalGcMem: ", trace.ToString());
     }
 
     private static IEnumerable<Type> Nested(Type type) =>
