@@ -1,5 +1,6 @@
 using System.Text;
 using Atrium.Infrastructure.PasswordManagement;
+using Atrium.Infrastructure.PasswordManagement.Comparers;
 using Atrium.Infrastructure.PasswordManagement.PasswordHashers;
 using Atrium.License.PasswordPolicies;
 
@@ -46,11 +47,8 @@ public class PasswordTests
 
         var read = PasswordHashResult.FromStoredPasswordData(stored.PasswordData);
 
-        Assert.Equal(PasswordHasherType.SHA512, read.Algorithm);
-        Assert.Equal(stored.Password, read.Password);
-        Assert.Equal(stored.Salt, read.Salt);
-        var setting = Assert.Single(read.AlgorithmSpecificSettings);
-        Assert.Equal((PasswordHashSetting.KeySaltSize, "64", true), (setting.Key, setting.Value, setting.ShouldCompareForRehash));
+        Assert.Equal(stored, read, new PasswordHashResultEqualityComparer());
+        Assert.Equal((PasswordHasherType.SHA512, "64"), (read.Algorithm, Assert.Single(read.AlgorithmSpecificSettings).Value));
         Assert.Equal(PasswordVerificationResult.Success, Manager(PasswordHasherType.SHA512, 64).VerifyPassword(read, Secret));
 
         var otherFormat = (byte[])stored.PasswordData.Clone();
