@@ -1,0 +1,343 @@
+// Stands in for the phone itself: it starts the app as MAUI's platform part would (window, Shell, page lifecycle) and lets a person read the screen and touch it.
+using System.Globalization;
+using System.Reflection;
+using System.Text;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Dispatching;
+
+namespace PhoneHost;
+
+/// <summary>
+/// A phone running the app without a screen. Start it with <see cref="StartAsync"/>; read the
+/// screen with <see cref="Screen"/>; touch it with <see cref="Fill"/>, <see cref="Press"/>,
+/// <see cref="Tap"/>, <see cref="PullToRefresh"/>, <see cref="Back"/> and <see cref="Online"/>.
+/// Each touch runs on the phone's UI thread and returns once the app has settled (see
+/// <see cref="Settle"/>). MAUI keeps its state in statics, so one phone runs at a time in a process.
+/// </summary>
+public sealed class Phone : IDisposable
+{
+    private readonly PhoneConnectivity connectivity = new();
+
+    private Phone(string dataDirectory)
+    {
+        DataDirectory = dataDirectory;
+    }
+
+    /// <summary>The phone's UI thread; <see cref="UiThread.Invoke{T}"/> runs code on it.</summary>
+    public UiThread Ui { get; } = new();
+    public string DataDirectory { get; }
+    public MauiApp App { get; private set; }
+    public Application Application { get; private set; }
+    public Window Window { get; private set; }
+
+    /// <summary>Exceptions the app let escape on the UI thread.</summary>
+    public IReadOnlyCollection<Exception> Errors => Ui.Errors;
+
+    /// <summary>The page shown (a modal popup aside).</summary>
+    public Page CurrentPage => Ui.Invoke(() => Window.Page is Shell shell ? shell.CurrentPage : Window.Page);
+
+    /// <summary>The modal page on top (a popup), or null.</summary>
+    public Page Modal => Ui.Invoke(() => Window.Navigation.ModalStack.LastOrDefault());
+
+    /// <summary>The Shell location, e.g. "//login".</summary>
+    public string Location => Ui.Invoke(() => (Window.Page as Shell)?.CurrentState?.Location?.OriginalString);
+
+    /// <summary>Whether the phone has internet; switching raises Connectivity.ConnectivityChanged in the app.</summary>
+    public bool Online
+    {
+        get => connectivity.Online;
+        set
+        {
+            Ui.Invoke(() => connectivity.Online = value);
+            Settle().GetAwaiter().GetResult();
+        }
+    }
+
+    /// <summary>
+    /// Installs the platform stand-ins, builds the app (default: MobileAboRENLATOR.MauiProgram.CreateMauiApp),
+    /// opens its window and waits until the start has settled. The app keeps its files in
+    /// <paramref name="dataDirectory"/> (default: a per-user folder).
+    /// </summary>
+    public static async Task<Phone> StartAsync(string dataDirectory = null, Func<MauiApp> createApp = null)
+    {
+        createApp ??= DefaultApp();
+        var appAssembly = createApp.Method.DeclaringType!.Assembly;
+        dataDirectory ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PhoneHost", appAssembly.GetName().Name!);
+        Directory.CreateDirectory(dataDirectory);
+        var phone = new Phone(Path.GetFullPath(dataDirectory));
+
+        // Routes are kept in statics; a second phone in the same process registers them again.
+        typeof(Routing).GetMethod("Clear", BindingFlags.Static | BindingFlags.NonPublic)!.Invoke(null, null);
+        DispatcherProvider.SetCurrent(phone.Ui);
+        DeviceServices.Install(new PhoneAppInfo(appAssembly), phone.connectivity, new PhoneDeviceDisplay(),
+            new PhoneFileSystem(phone.DataDirectory, Path.GetDirectoryName(appAssembly.Location) ?? AppContext.BaseDirectory));
+
+        phone.Ui.Invoke(() =>
+        {
+            phone.App = createApp();
+            phone.Application = (Application)phone.App.Services.GetRequiredService<IApplication>();
+            var window = ((IApplication)phone.Application).CreateWindow(new ActivationState(new MauiContext(phone.App.Services)));
+            phone.Window = (Window)window;
+            if (phone.Window.Page is Shell shell)
+            {
+                PresentShell(shell);
+            }
+            window.Created();
+            window.Activated();
+        });
+        await phone.Settle();
+        return phone;
+    }
+
+    /// <summary>
+    /// Does what the platform's Shell renderer does: whenever Shell shows another content, it
+    /// creates that content's page (which then gets its Appearing).
+    /// </summary>
+    private static void PresentShell(Shell shell)
+    {
+        void Present() => (shell.CurrentItem?.CurrentItem?.CurrentItem as IShellContentController)?.GetOrCreateContent();
+        shell.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(Shell.CurrentItem) || e.PropertyName == nameof(Shell.CurrentState))
+            {
+                Present();
+            }
+        };
+        shell.Navigated += (_, _) => Present();
+        Present();
+    }
+
+    private static Func<MauiApp> DefaultApp() =>
+#if HAS_APP
+        MobileAboRENLATOR.MauiProgram.CreateMauiApp;
+#else
+        throw new InvalidOperationException("PhoneHost was built without the app project; pass createApp.");
+#endif
+
+    /// <summary>
+    /// Waits until the UI thread owes no work (no queued, delayed or unfinished async void work)
+    /// and no busy indicator or refresh spinner is shown, for a few quiet checks in a row.
+    /// Returns false when that does not happen within the timeout (default 10 s).
+    /// </summary>
+    public async Task<bool> Settle(TimeSpan? timeout = null)
+    {
+        var end = DateTime.UtcNow + (timeout ?? TimeSpan.FromSeconds(10));
+        for (var quiet = 0; quiet < 3;)
+        {
+            if (DateTime.UtcNow > end)
+            {
+                return false;
+            }
+            await Task.Delay(20);
+            quiet = Ui.IsIdle && !Ui.Invoke(ShowsBusy) ? quiet + 1 : 0;
+        }
+        return true;
+    }
+
+    /// <summary>Waits until the screen text satisfies the condition; returns the screen, or throws TimeoutException with it.</summary>
+    public async Task<string> WaitUntil(Func<string, bool> condition, TimeSpan? timeout = null)
+    {
+        var end = DateTime.UtcNow + (timeout ?? TimeSpan.FromSeconds(10));
+        while (true)
+        {
+            var screen = Screen();
+            if (condition(screen))
+            {
+                return screen;
+            }
+            if (DateTime.UtcNow > end)
+            {
+                throw new TimeoutException("Screen not reached:\n" + screen);
+            }
+            await Task.Delay(20);
+        }
+    }
+
+    /// <summary>Waits until the screen shows the text.</summary>
+    public Task<string> WaitUntil(string text, TimeSpan? timeout = null) => WaitUntil(s => s.Contains(text), timeout);
+
+    /// <summary>
+    /// The visible text of the current page, then of the popup on top if one is shown:
+    /// "== title [location] ==", labels as text, "- text" for text that can be tapped,
+    /// "[field: value]" for Entry/DatePicker (field = AutomationId), "(text)" for buttons,
+    /// "[busy]" for a running activity indicator, "[refreshing]" for a pulled list.
+    /// </summary>
+    public string Screen() => Ui.Invoke(() =>
+    {
+        var sb = new StringBuilder();
+        var page = Window.Page is Shell shell ? shell.CurrentPage : Window.Page;
+        sb.AppendLine($"== {page?.Title} [{(Window.Page as Shell)?.CurrentState?.Location}] ==");
+        Render(page, sb);
+        foreach (var modal in Window.Navigation.ModalStack)
+        {
+            sb.AppendLine("--- popup ---");
+            Render(modal, sb);
+        }
+        return sb.ToString();
+    });
+
+    /// <summary>Types the value into the Entry or DatePicker whose AutomationId (or label above it) is <paramref name="field"/>.</summary>
+    public Task Fill(string field, string value) => Touch(root =>
+    {
+        var elements = Visible(root).ToList();
+        var input = elements.FirstOrDefault(e => IsInput(e) && string.Equals(((Element)e).AutomationId, field, StringComparison.OrdinalIgnoreCase))
+            ?? elements.SkipWhile(e => !(e is Label l && string.Equals(l.Text?.Trim(), field, StringComparison.OrdinalIgnoreCase))).FirstOrDefault(IsInput)
+            ?? throw new InvalidOperationException($"No field '{field}' on the screen.");
+        switch (input)
+        {
+            case DatePicker picker:
+                picker.Date = string.IsNullOrWhiteSpace(value) ? null : ParseDate(value);
+                break;
+            case InputView text:
+                text.Text = value;
+                break;
+        }
+    });
+
+    /// <summary>Presses the enabled button showing the text (or having it as AutomationId).</summary>
+    public Task Press(string button) => Touch(root =>
+    {
+        var found = Visible(root).OfType<Button>().FirstOrDefault(b => Matches(b.Text, button) || Matches(b.AutomationId, button))
+            ?? throw new InvalidOperationException($"No button '{button}' on the screen.");
+        if (!found.IsEnabled)
+        {
+            throw new InvalidOperationException($"Button '{button}' is disabled.");
+        }
+        ((IButton)found).Pressed();
+        ((IButton)found).Released();
+        ((IButton)found).Clicked();
+    });
+
+    /// <summary>Taps the text: fires the TapGestureRecognizer of the nearest ancestor of the element showing it.</summary>
+    public Task Tap(string text) => Touch(root =>
+    {
+        var visible = Visible(root).ToList();
+        var shown = visible.FirstOrDefault(e => Matches(TextOf(e), text))
+            ?? visible.FirstOrDefault(e => TextOf(e)?.Contains(text, StringComparison.OrdinalIgnoreCase) == true)
+            ?? throw new InvalidOperationException($"No text '{text}' on the screen.");
+        var (view, tap) = TapTarget((Element)shown) ?? throw new InvalidOperationException($"'{text}' cannot be tapped.");
+        var sendTapped = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic);
+        if (sendTapped != null)
+        {
+            sendTapped.Invoke(tap, [view, null]);
+        }
+        else if (tap.Command?.CanExecute(tap.CommandParameter) == true)
+        {
+            tap.Command.Execute(tap.CommandParameter);
+        }
+    });
+
+    /// <summary>Pulls the list down: sets IsRefreshing of the first visible RefreshView.</summary>
+    public Task PullToRefresh() => Touch(root =>
+    {
+        var refresh = Visible(root).OfType<RefreshView>().FirstOrDefault(r => r.IsEnabled)
+            ?? throw new InvalidOperationException("Nothing to pull on the screen.");
+        refresh.IsRefreshing = true;
+    });
+
+    /// <summary>Presses the back button: closes the popup, or goes back in Shell. False when the app would close.</summary>
+    public async Task<bool> Back()
+    {
+        var handled = Ui.Invoke(() =>
+        {
+            if (Window.Navigation.ModalStack.LastOrDefault() is { } modal)
+            {
+                if (!modal.SendBackButtonPressed())
+                {
+                    _ = Window.Navigation.PopModalAsync();
+                }
+                return true;
+            }
+            return Window.Page?.SendBackButtonPressed() == true;
+        });
+        await Settle();
+        return handled;
+    }
+
+    public void Dispose() => Ui.Dispose();
+
+    private async Task Touch(Action<Element> action)
+    {
+        Ui.Invoke(() => action(Window.Navigation.ModalStack.LastOrDefault() ?? (Window.Page is Shell shell ? shell.CurrentPage : Window.Page)));
+        await Settle();
+    }
+
+    private bool ShowsBusy()
+    {
+        var page = Window?.Navigation.ModalStack.LastOrDefault() ?? (Window?.Page is Shell shell ? shell.CurrentPage : Window?.Page);
+        return page != null && Visible(page).Any(e => e is ActivityIndicator { IsRunning: true } or RefreshView { IsRefreshing: true });
+    }
+
+    private static IEnumerable<IVisualTreeElement> Visible(IVisualTreeElement element)
+    {
+        if (element is VisualElement { IsVisible: false })
+        {
+            yield break;
+        }
+        yield return element;
+        foreach (var child in element.GetVisualChildren())
+        {
+            foreach (var e in Visible(child))
+            {
+                yield return e;
+            }
+        }
+    }
+
+    private static void Render(Element root, StringBuilder sb)
+    {
+        if (root == null)
+        {
+            return;
+        }
+        foreach (var e in Visible(root))
+        {
+            var line = e switch
+            {
+                ActivityIndicator { IsRunning: true } => "[busy]",
+                RefreshView { IsRefreshing: true } => "[refreshing]",
+                DatePicker d => $"[{d.AutomationId}: {d.Date:yyyy-MM-dd}]",
+                InputView i => $"[{i.AutomationId}: {(i is Entry { IsPassword: true } ? new string('*', i.Text?.Length ?? 0) : i.Text)}]",
+                Button b => $"({b.Text})" + (b.IsEnabled ? "" : " disabled"),
+                Label l when !string.IsNullOrWhiteSpace(TextOf(l)) => (TapTarget(l) != null ? "- " : "") + TextOf(l),
+                _ => null,
+            };
+            if (line != null)
+            {
+                sb.AppendLine(line);
+            }
+        }
+    }
+
+    private static bool IsInput(IVisualTreeElement e) => e is InputView or DatePicker;
+
+    private static string TextOf(IVisualTreeElement e) => e switch
+    {
+        Label l => l.FormattedText?.ToString() ?? l.Text,
+        Button b => b.Text,
+        _ => null,
+    };
+
+    private static bool Matches(string shown, string wanted) =>
+        shown != null && string.Equals(shown.Trim(), wanted.Trim(), StringComparison.OrdinalIgnoreCase);
+
+    private static (View, TapGestureRecognizer)? TapTarget(Element shown)
+    {
+        for (var e = shown; e != null && e is not Page; e = e.Parent)
+        {
+            if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is { } tap)
+            {
+                return (view, tap);
+            }
+        }
+        return null;
+    }
+
+    private static DateTime ParseDate(string value)
+    {
+        string[] formats = ["yyyy-MM-dd", "dd.MM.yyyy", "d.M.yyyy"];
+        return DateTime.TryParseExact(value.Trim(), formats, CultureInfo.InvariantCulture, DateTimeStyles.None, out var date)
+            ? date
+            : DateTime.Parse(value, CultureInfo.CurrentCulture);
+    }
+}
