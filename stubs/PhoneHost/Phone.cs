@@ -34,7 +34,7 @@ public sealed class Phone : IDisposable
     public IReadOnlyCollection<Exception> Errors => Ui.Errors;
 
     /// <summary>The page shown (a modal popup aside).</summary>
-    public Page CurrentPage => Ui.Invoke(() => Window.Page is Shell shell ? shell.CurrentPage : Window.Page);
+    public Page CurrentPage => Ui.Invoke(ShownPage);
 
     /// <summary>The modal page on top (a popup), or null.</summary>
     public Page Modal => Ui.Invoke(() => Window.Navigation.ModalStack.LastOrDefault());
@@ -165,7 +165,7 @@ public sealed class Phone : IDisposable
     public string Screen() => Ui.Invoke(() =>
     {
         var sb = new StringBuilder();
-        var page = Window.Page is Shell shell ? shell.CurrentPage : Window.Page;
+        var page = ShownPage();
         sb.AppendLine($"== {page?.Title} [{(Window.Page as Shell)?.CurrentState?.Location}] ==");
         Render(page, sb);
         foreach (var modal in Window.Navigation.ModalStack)
@@ -258,13 +258,24 @@ public sealed class Phone : IDisposable
 
     private async Task Touch(Action<Element> action)
     {
-        Ui.Invoke(() => action(Window.Navigation.ModalStack.LastOrDefault() ?? (Window.Page is Shell shell ? shell.CurrentPage : Window.Page)));
+        Ui.Invoke(() => action(Window.Navigation.ModalStack.LastOrDefault() ?? ShownPage()));
         await Settle();
+    }
+
+    /// <summary>The page under any modal one: the top of Shell's current section, or the window's page.</summary>
+    private Page ShownPage()
+    {
+        if (Window?.Page is not Shell shell)
+        {
+            return Window?.Page;
+        }
+        var section = shell.CurrentItem?.CurrentItem;
+        return section?.Stack.Count > 1 ? section.Stack[^1] : (section?.CurrentItem as IShellContentController)?.Page;
     }
 
     private bool ShowsBusy()
     {
-        var page = Window?.Navigation.ModalStack.LastOrDefault() ?? (Window?.Page is Shell shell ? shell.CurrentPage : Window?.Page);
+        var page = Window?.Navigation.ModalStack.LastOrDefault() ?? ShownPage();
         return page != null && Visible(page).Any(e => e is ActivityIndicator { IsRunning: true } or RefreshView { IsRefreshing: true });
     }
 
