@@ -3,7 +3,6 @@
 namespace MobileAboRENLATOR {
 	
 	
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.1.99.94")]
 	public partial class Resource {
 		
 		public partial class Color {

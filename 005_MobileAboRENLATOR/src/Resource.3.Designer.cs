@@ -1,7 +1,6 @@
 #pragma warning disable 1591
 
 namespace MobileAboRENLATOR {
-	[System.CodeDom.Compiler.GeneratedCodeAttribute ("Xamarin.Android.Build.Tasks", "13.1.99.94")]
 	public partial class Resource {
 		
 		public partial class Style {

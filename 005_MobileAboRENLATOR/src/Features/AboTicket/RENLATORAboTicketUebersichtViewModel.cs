@@ -12,6 +12,7 @@ using Sol.Mobile.Services;
 using Eos.Diagnostics;
 using Eos.Collections;
 using Sol.Mobile.Features.CustomPopup;
+using CommunityToolkit.Maui.Views;
 using Eos;
 using Sol;
 using System.Collections.ObjectModel;
@@ -114,6 +115,7 @@ public partial class RENLATORAboTicketUebersichtViewModel : ViewModelBase, IReci
                 aboService.DeleteTicketsFromDevice();
                 Tickets = new ObservableCollection<Sol.Mobile.Module.Abo.Models.AboTicket>();
                 var popup = new PopupView(new PopupViewModel { PopupTitel = "Internetverbindung notwendig", Message = "Ihre Tickets müssen mit einer aktiven Internetverbindung aktualisiert werden." });
+                await Shell.Current.CurrentPage.ShowPopupAsync(popup);
             }
             else
             {

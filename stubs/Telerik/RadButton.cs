@@ -1,0 +1,6 @@
+// Stand-in for Telerik's RadButton: a plain MAUI Button.
+namespace Telerik.Maui.Controls;
+
+public class RadButton : Button
+{
+}
