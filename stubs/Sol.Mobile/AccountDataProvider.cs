@@ -13,24 +13,36 @@ public interface IAccountDataProvider
 
 public class AccountDataProvider : IAccountDataProvider
 {
+    // Loads running side by side read and write the file; one at a time.
+    private readonly SemaphoreSlim fileLock = new(1, 1);
+
     private static string FilePath => Path.Combine(FileSystem.Current.AppDataDirectory, "account.json");
 
     /// <summary>Null when no account has been stored yet.</summary>
     public async Task<Account> GetStoredAccount()
     {
-        if (!File.Exists(FilePath))
+        await fileLock.WaitAsync();
+        try
         {
-            return null;
+            return File.Exists(FilePath) ? JsonSerializer.Deserialize<Account>(await File.ReadAllTextAsync(FilePath)) : null;
         }
-
-        await using var stream = File.OpenRead(FilePath);
-        return await JsonSerializer.DeserializeAsync<Account>(stream);
+        finally
+        {
+            fileLock.Release();
+        }
     }
 
     public async Task SetStoredAccount(Account account)
     {
-        Directory.CreateDirectory(FileSystem.Current.AppDataDirectory);
-        await using var stream = File.Create(FilePath);
-        await JsonSerializer.SerializeAsync(stream, account);
+        await fileLock.WaitAsync();
+        try
+        {
+            Directory.CreateDirectory(FileSystem.Current.AppDataDirectory);
+            await File.WriteAllTextAsync(FilePath, JsonSerializer.Serialize(account));
+        }
+        finally
+        {
+            fileLock.Release();
+        }
     }
 }
