@@ -230,7 +230,7 @@ public sealed class Phone : IDisposable
     /// <summary>Pulls the list down: sets IsRefreshing of the first visible RefreshView.</summary>
     public Task PullToRefresh() => Touch(root =>
     {
-        var refresh = Visible(root).OfType<RefreshView>().FirstOrDefault(r => r.IsEnabled)
+        var refresh = Visible(root).OfType<RefreshView>().FirstOrDefault(r => r.IsEnabled && r.IsRefreshEnabled)
             ?? throw new InvalidOperationException("Nothing to pull on the screen.");
         refresh.IsRefreshing = true;
     });

@@ -54,8 +54,13 @@ public sealed class UiThread : SynchronizationContext, IDispatcher, IDispatcherP
 
     public override void Post(SendOrPostCallback d, object state)
     {
+        // After Dispose the phone is off: work still sent to it by the app's leftovers is dropped.
         Interlocked.Increment(ref owed);
-        if (!queue.TryAdd(() => d(state)))
+        try
+        {
+            queue.Add(() => d(state));
+        }
+        catch (InvalidOperationException) when (queue.IsAddingCompleted)
         {
             Interlocked.Decrement(ref owed);
         }
