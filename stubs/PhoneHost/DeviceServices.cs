@@ -8,13 +8,13 @@ using Microsoft.Maui.Storage;
 namespace PhoneHost;
 
 /// <summary>The installed app: its name and version come from the app's assembly.</summary>
-public sealed class PhoneAppInfo(Assembly app) : IAppInfo
+public sealed class PhoneAppInfo(Func<Assembly> app) : IAppInfo
 {
     public string PackageName => Name;
-    public string Name => app.GetName().Name;
-    public string VersionString => app.GetName().Version?.ToString(3) ?? "1.0.0";
+    public string Name => app().GetName().Name;
+    public string VersionString => app().GetName().Version?.ToString(3) ?? "1.0.0";
     public Version Version => Version.Parse(VersionString);
-    public string BuildString => (app.GetName().Version?.Revision ?? 1).ToString();
+    public string BuildString => (app().GetName().Version?.Revision ?? 1).ToString();
     public AppTheme RequestedTheme => AppTheme.Light;
     public AppPackagingModel PackagingModel => AppPackagingModel.Packaged;
     public LayoutDirection RequestedLayoutDirection => LayoutDirection.LeftToRight;
@@ -53,17 +53,20 @@ public sealed class PhoneDeviceDisplay : IDeviceDisplay
     public event EventHandler<DisplayInfoChangedEventArgs> MainDisplayInfoChanged { add { } remove { } }
 }
 
-/// <summary>The app's storage: its private data folder, and its package (the app's output folder).</summary>
-public sealed class PhoneFileSystem(string appDataDirectory, string packageDirectory) : IFileSystem
+/// <summary>The app's storage: its private data folder, and its package (the folder the app's assembly was loaded from).</summary>
+public sealed class PhoneFileSystem(string appDataDirectory, Func<Assembly> app) : IFileSystem
 {
     public string AppDataDirectory => appDataDirectory;
     public string CacheDirectory => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "PhoneHost-cache")).FullName;
 
     public Task<Stream> OpenAppPackageFileAsync(string filename) =>
-        Task.FromResult<Stream>(File.OpenRead(Path.Combine(packageDirectory, filename)));
+        Task.FromResult<Stream>(File.OpenRead(PackageFile(filename)));
 
     public Task<bool> AppPackageFileExistsAsync(string filename) =>
-        Task.FromResult(File.Exists(Path.Combine(packageDirectory, filename)));
+        Task.FromResult(File.Exists(PackageFile(filename)));
+
+    private string PackageFile(string filename) =>
+        Path.Combine(Path.GetDirectoryName(app().Location) ?? AppContext.BaseDirectory, filename);
 }
 
 /// <summary>

@@ -60,17 +60,17 @@ public sealed class Phone : IDisposable
     /// </summary>
     public static async Task<Phone> StartAsync(string dataDirectory = null, Func<MauiApp> createApp = null)
     {
-        createApp ??= DefaultApp();
-        var appAssembly = createApp.Method.DeclaringType!.Assembly;
-        dataDirectory ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PhoneHost", appAssembly.GetName().Name!);
+        createApp ??= MobileAboRENLATOR.MauiProgram.CreateMauiApp;
+        dataDirectory ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PhoneHost", createApp.Method.DeclaringType!.Assembly.GetName().Name!);
         Directory.CreateDirectory(dataDirectory);
         var phone = new Phone(Path.GetFullPath(dataDirectory));
 
         // Routes are kept in statics; a second phone in the same process registers them again.
         typeof(Routing).GetMethod("Clear", BindingFlags.Static | BindingFlags.NonPublic)!.Invoke(null, null);
         DispatcherProvider.SetCurrent(phone.Ui);
-        DeviceServices.Install(new PhoneAppInfo(appAssembly), phone.connectivity, new PhoneDeviceDisplay(),
-            new PhoneFileSystem(phone.DataDirectory, Path.GetDirectoryName(appAssembly.Location) ?? AppContext.BaseDirectory));
+        // The app's assembly is the one of its Application class once built (createApp may be a caller's lambda).
+        Assembly AppAssembly() => phone.Application?.GetType().Assembly ?? createApp.Method.DeclaringType!.Assembly;
+        DeviceServices.Install(new PhoneAppInfo(AppAssembly), phone.connectivity, new PhoneDeviceDisplay(), new PhoneFileSystem(phone.DataDirectory, AppAssembly));
 
         phone.Ui.Invoke(() =>
         {
@@ -106,13 +106,6 @@ public sealed class Phone : IDisposable
         shell.Navigated += (_, _) => Present();
         Present();
     }
-
-    private static Func<MauiApp> DefaultApp() =>
-#if HAS_APP
-        MobileAboRENLATOR.MauiProgram.CreateMauiApp;
-#else
-        throw new InvalidOperationException("PhoneHost was built without the app project; pass createApp.");
-#endif
 
     /// <summary>
     /// Waits until the UI thread owes no work (no queued, delayed or unfinished async void work)
