@@ -15,12 +15,14 @@ public class AppConfig : IAppConfig
     private readonly Lazy<JsonElement> settings = new(Load);
 
     /// <summary>Null when the key is missing or not a number.</summary>
-    public int? GetInt(string key) =>
-        settings.Value.TryGetProperty(key, out var value) && value.TryGetInt32(out var number) ? number : null;
+    public int? GetInt(string key) => int.TryParse(GetString(key), out var number) ? number : null;
 
-    /// <summary>Null when the key is missing.</summary>
+    /// <summary>
+    /// Null when the key is missing. An environment variable of the same name wins over the file, e.g. AtriumServerUrl
+    /// for a server on another port.
+    /// </summary>
     public string GetString(string key) =>
-        settings.Value.TryGetProperty(key, out var value) ? value.ToString() : null;
+        Environment.GetEnvironmentVariable(key) ?? (settings.Value.TryGetProperty(key, out var value) ? value.ToString() : null);
 
     private static JsonElement Load()
     {
