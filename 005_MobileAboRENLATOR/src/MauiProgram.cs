@@ -1,6 +1,7 @@
 using MobileAboRENLATOR.Features.AboTicket;
 using MobileAboRENLATOR.Features.Authentifizierung;
 using MobileAboRENLATOR.Features.AutoLogin;
+using MobileAboRENLATOR.Services;
 using Plugin.Maui.ScreenSecurity;
 using Sol.Mobile.Service;
 using Sol.Mobile.Services;
@@ -18,6 +19,7 @@ public static class MauiProgram
         builder.Services.AddSingleton<IAppConfig, AppConfig>();
         builder.Services.AddSingleton<IAccountDataProvider, AccountDataProvider>();
         builder.Services.AddSingleton<IScreenSecurity, ScreenSecurity>();
+        builder.Services.AddSingleton<IAboApiService, AboApiService>();
 
         builder.Services.AddTransient<RENLATORAutoLoginView>();
         builder.Services.AddTransient<RENLATORAutoLoginViewModel>();
