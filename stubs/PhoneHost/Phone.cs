@@ -110,7 +110,9 @@ public sealed class Phone : IDisposable
     /// <summary>
     /// Waits until the UI thread owes no work (no queued, delayed or unfinished async void work)
     /// and no busy indicator or refresh spinner is shown, for a few quiet checks in a row.
-    /// Returns false when that does not happen within the timeout (default 10 s).
+    /// Returns false when that does not happen within the timeout (default 10 s). Work the app
+    /// starts on the thread pool (Task.Run) without showing a busy indicator is not seen: wait for
+    /// its result with <see cref="WaitUntil(string, TimeSpan?)"/>.
     /// </summary>
     public async Task<bool> Settle(TimeSpan? timeout = null)
     {
@@ -269,7 +271,7 @@ public sealed class Phone : IDisposable
     private bool ShowsBusy()
     {
         var page = Window?.Navigation.ModalStack.LastOrDefault() ?? ShownPage();
-        return page != null && Visible(page).Any(e => e is ActivityIndicator { IsRunning: true } or RefreshView { IsRefreshing: true });
+        return page != null && Visible(page).Any(e => e is ActivityIndicator { IsRunning: true } or Page { IsBusy: true } or RefreshView { IsRefreshing: true });
     }
 
     private static IEnumerable<IVisualTreeElement> Visible(IVisualTreeElement element)
@@ -298,7 +300,7 @@ public sealed class Phone : IDisposable
         {
             var line = e switch
             {
-                ActivityIndicator { IsRunning: true } => "[busy]",
+                ActivityIndicator { IsRunning: true } or Page { IsBusy: true } => "[busy]",
                 RefreshView { IsRefreshing: true } => "[refreshing]",
                 DatePicker d => $"[{d.AutomationId}: {d.Date:yyyy-MM-dd}]",
                 InputView i => $"[{i.AutomationId}: {(i is Entry { IsPassword: true } ? new string('*', i.Text?.Length ?? 0) : i.Text)}]",
