@@ -12,11 +12,14 @@ namespace PhoneHost;
 /// screen with <see cref="Screen"/>; touch it with <see cref="Fill"/>, <see cref="Press"/>,
 /// <see cref="Tap"/>, <see cref="PullToRefresh"/>, <see cref="Back"/> and <see cref="Online"/>.
 /// Each touch runs on the phone's UI thread and returns once the app has settled (see
-/// <see cref="Settle"/>). MAUI keeps its state in statics, so one phone runs at a time in a process.
+/// <see cref="Settle"/>). MAUI keeps its state in statics, so one phone runs at a time in a process:
+/// StartAsync waits until the phone before has been disposed.
 /// </summary>
 public sealed class Phone : IDisposable
 {
+    private static readonly SemaphoreSlim OnePhone = new(1, 1);
     private readonly PhoneConnectivity connectivity = new();
+    private int disposed;
 
     private Phone(string dataDirectory)
     {
@@ -62,31 +65,44 @@ public sealed class Phone : IDisposable
     {
         createApp ??= MobileAboRENLATOR.MauiProgram.CreateMauiApp;
         dataDirectory ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PhoneHost", createApp.Method.DeclaringType!.Assembly.GetName().Name!);
-        Directory.CreateDirectory(dataDirectory);
+        await OnePhone.WaitAsync();
         var phone = new Phone(Path.GetFullPath(dataDirectory));
+        try
+        {
+            phone.Open(createApp);
+        }
+        catch
+        {
+            phone.Dispose();
+            throw;
+        }
+        await phone.Settle();
+        return phone;
+    }
 
+    private void Open(Func<MauiApp> createApp)
+    {
+        Directory.CreateDirectory(DataDirectory);
         // Routes are kept in statics; a second phone in the same process registers them again.
         typeof(Routing).GetMethod("Clear", BindingFlags.Static | BindingFlags.NonPublic)!.Invoke(null, null);
-        DispatcherProvider.SetCurrent(phone.Ui);
+        DispatcherProvider.SetCurrent(Ui);
         // The app's assembly is the one of its Application class once built (createApp may be a caller's lambda).
-        Assembly AppAssembly() => phone.Application?.GetType().Assembly ?? createApp.Method.DeclaringType!.Assembly;
-        DeviceServices.Install(new PhoneAppInfo(AppAssembly), phone.connectivity, new PhoneDeviceDisplay(), new PhoneFileSystem(phone.DataDirectory, AppAssembly));
+        Assembly AppAssembly() => Application?.GetType().Assembly ?? createApp.Method.DeclaringType!.Assembly;
+        DeviceServices.Install(new PhoneAppInfo(AppAssembly), connectivity, new PhoneDeviceDisplay(), new PhoneFileSystem(DataDirectory, AppAssembly));
 
-        phone.Ui.Invoke(() =>
+        Ui.Invoke(() =>
         {
-            phone.App = createApp();
-            phone.Application = (Application)phone.App.Services.GetRequiredService<IApplication>();
-            var window = ((IApplication)phone.Application).CreateWindow(new ActivationState(new MauiContext(phone.App.Services)));
-            phone.Window = (Window)window;
-            if (phone.Window.Page is Shell shell)
+            App = createApp();
+            Application = (Application)App.Services.GetRequiredService<IApplication>();
+            IWindow window = ((IApplication)Application).CreateWindow(new ActivationState(new MauiContext(App.Services)));
+            Window = (Window)window;
+            if (Window.Page is Shell shell)
             {
                 PresentShell(shell);
             }
             window.Created();
             window.Activated();
         });
-        await phone.Settle();
-        return phone;
     }
 
     /// <summary>
@@ -249,7 +265,15 @@ public sealed class Phone : IDisposable
         return handled;
     }
 
-    public void Dispose() => Ui.Dispose();
+    /// <summary>Switches the phone off: its UI thread stops and the next phone may start.</summary>
+    public void Dispose()
+    {
+        if (Interlocked.Exchange(ref disposed, 1) == 0)
+        {
+            Ui.Dispose();
+            OnePhone.Release();
+        }
+    }
 
     private async Task Touch(Action<Element> action)
     {
