@@ -59,14 +59,16 @@ public sealed class Phone : IDisposable
     /// <summary>
     /// Installs the platform stand-ins, builds the app (default: MobileAboRENLATOR.MauiProgram.CreateMauiApp),
     /// opens its window and waits until the start has settled. The app keeps its files in
-    /// <paramref name="dataDirectory"/> (default: a per-user folder).
+    /// <paramref name="dataDirectory"/> (default: a per-user folder). With <paramref name="online"/>
+    /// false the phone is offline before the app starts.
     /// </summary>
-    public static async Task<Phone> StartAsync(string dataDirectory = null, Func<MauiApp> createApp = null)
+    public static async Task<Phone> StartAsync(string dataDirectory = null, Func<MauiApp> createApp = null, bool online = true)
     {
         createApp ??= MobileAboRENLATOR.MauiProgram.CreateMauiApp;
         dataDirectory ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PhoneHost", createApp.Method.DeclaringType!.Assembly.GetName().Name!);
         await OnePhone.WaitAsync();
         var phone = new Phone(Path.GetFullPath(dataDirectory));
+        phone.connectivity.Online = online;
         try
         {
             phone.Open(createApp);

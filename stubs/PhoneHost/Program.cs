@@ -10,7 +10,7 @@ for (var i = 0; i < args.Length - 1; i++)
     }
 }
 
-using var phone = await Phone.StartAsync(data);
+using var phone = await Phone.StartAsync(data, online: !args.Contains("--offline"));
 Console.Write(phone.Screen());
 const string Help = "commands: fill <field> <value> | press <button> | tap <text> | pull | back | offline | online | show | quit";
 while (Console.ReadLine() is { } line)
