@@ -12,11 +12,14 @@ namespace PhoneHost;
 /// screen with <see cref="Screen"/>; touch it with <see cref="Fill"/>, <see cref="Press"/>,
 /// <see cref="Tap"/>, <see cref="PullToRefresh"/>, <see cref="Back"/> and <see cref="Online"/>.
 /// Each touch runs on the phone's UI thread and returns once the app has settled (see
-/// <see cref="Settle"/>). MAUI keeps its state in statics, so one phone runs at a time in a process.
+/// <see cref="Settle"/>). MAUI keeps its state in statics, so one phone runs at a time in a process:
+/// StartAsync waits until the phone before has been disposed.
 /// </summary>
 public sealed class Phone : IDisposable
 {
+    private static readonly SemaphoreSlim OnePhone = new(1, 1);
     private readonly PhoneConnectivity connectivity = new();
+    private int disposed;
 
     private Phone(string dataDirectory)
     {
@@ -34,7 +37,7 @@ public sealed class Phone : IDisposable
     public IReadOnlyCollection<Exception> Errors => Ui.Errors;
 
     /// <summary>The page shown (a modal popup aside).</summary>
-    public Page CurrentPage => Ui.Invoke(() => Window.Page is Shell shell ? shell.CurrentPage : Window.Page);
+    public Page CurrentPage => Ui.Invoke(ShownPage);
 
     /// <summary>The modal page on top (a popup), or null.</summary>
     public Page Modal => Ui.Invoke(() => Window.Navigation.ModalStack.LastOrDefault());
@@ -60,33 +63,46 @@ public sealed class Phone : IDisposable
     /// </summary>
     public static async Task<Phone> StartAsync(string dataDirectory = null, Func<MauiApp> createApp = null)
     {
-        createApp ??= DefaultApp();
-        var appAssembly = createApp.Method.DeclaringType!.Assembly;
-        dataDirectory ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PhoneHost", appAssembly.GetName().Name!);
-        Directory.CreateDirectory(dataDirectory);
+        createApp ??= MobileAboRENLATOR.MauiProgram.CreateMauiApp;
+        dataDirectory ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PhoneHost", createApp.Method.DeclaringType!.Assembly.GetName().Name!);
+        await OnePhone.WaitAsync();
         var phone = new Phone(Path.GetFullPath(dataDirectory));
+        try
+        {
+            phone.Open(createApp);
+        }
+        catch
+        {
+            phone.Dispose();
+            throw;
+        }
+        await phone.Settle();
+        return phone;
+    }
 
+    private void Open(Func<MauiApp> createApp)
+    {
+        Directory.CreateDirectory(DataDirectory);
         // Routes are kept in statics; a second phone in the same process registers them again.
         typeof(Routing).GetMethod("Clear", BindingFlags.Static | BindingFlags.NonPublic)!.Invoke(null, null);
-        DispatcherProvider.SetCurrent(phone.Ui);
-        DeviceServices.Install(new PhoneAppInfo(appAssembly), phone.connectivity, new PhoneDeviceDisplay(),
-            new PhoneFileSystem(phone.DataDirectory, Path.GetDirectoryName(appAssembly.Location) ?? AppContext.BaseDirectory));
+        DispatcherProvider.SetCurrent(Ui);
+        // The app's assembly is the one of its Application class once built (createApp may be a caller's lambda).
+        Assembly AppAssembly() => Application?.GetType().Assembly ?? createApp.Method.DeclaringType!.Assembly;
+        DeviceServices.Install(new PhoneAppInfo(AppAssembly), connectivity, new PhoneDeviceDisplay(), new PhoneFileSystem(DataDirectory, AppAssembly));
 
-        phone.Ui.Invoke(() =>
+        Ui.Invoke(() =>
         {
-            phone.App = createApp();
-            phone.Application = (Application)phone.App.Services.GetRequiredService<IApplication>();
-            var window = ((IApplication)phone.Application).CreateWindow(new ActivationState(new MauiContext(phone.App.Services)));
-            phone.Window = (Window)window;
-            if (phone.Window.Page is Shell shell)
+            App = createApp();
+            Application = (Application)App.Services.GetRequiredService<IApplication>();
+            IWindow window = ((IApplication)Application).CreateWindow(new ActivationState(new MauiContext(App.Services)));
+            Window = (Window)window;
+            if (Window.Page is Shell shell)
             {
                 PresentShell(shell);
             }
             window.Created();
             window.Activated();
         });
-        await phone.Settle();
-        return phone;
     }
 
     /// <summary>
@@ -107,17 +123,12 @@ public sealed class Phone : IDisposable
         Present();
     }
 
-    private static Func<MauiApp> DefaultApp() =>
-#if HAS_APP
-        MobileAboRENLATOR.MauiProgram.CreateMauiApp;
-#else
-        throw new InvalidOperationException("PhoneHost was built without the app project; pass createApp.");
-#endif
-
     /// <summary>
     /// Waits until the UI thread owes no work (no queued, delayed or unfinished async void work)
     /// and no busy indicator or refresh spinner is shown, for a few quiet checks in a row.
-    /// Returns false when that does not happen within the timeout (default 10 s).
+    /// Returns false when that does not happen within the timeout (default 10 s). Work the app
+    /// starts on the thread pool (Task.Run) without showing a busy indicator is not seen: wait for
+    /// its result with <see cref="WaitUntil(string, TimeSpan?)"/>.
     /// </summary>
     public async Task<bool> Settle(TimeSpan? timeout = null)
     {
@@ -165,7 +176,7 @@ public sealed class Phone : IDisposable
     public string Screen() => Ui.Invoke(() =>
     {
         var sb = new StringBuilder();
-        var page = Window.Page is Shell shell ? shell.CurrentPage : Window.Page;
+        var page = ShownPage();
         sb.AppendLine($"== {page?.Title} [{(Window.Page as Shell)?.CurrentState?.Location}] ==");
         Render(page, sb);
         foreach (var modal in Window.Navigation.ModalStack)
@@ -230,7 +241,7 @@ public sealed class Phone : IDisposable
     /// <summary>Pulls the list down: sets IsRefreshing of the first visible RefreshView.</summary>
     public Task PullToRefresh() => Touch(root =>
     {
-        var refresh = Visible(root).OfType<RefreshView>().FirstOrDefault(r => r.IsEnabled)
+        var refresh = Visible(root).OfType<RefreshView>().FirstOrDefault(r => r.IsEnabled && r.IsRefreshEnabled)
             ?? throw new InvalidOperationException("Nothing to pull on the screen.");
         refresh.IsRefreshing = true;
     });
@@ -254,18 +265,37 @@ public sealed class Phone : IDisposable
         return handled;
     }
 
-    public void Dispose() => Ui.Dispose();
+    /// <summary>Switches the phone off: its UI thread stops and the next phone may start.</summary>
+    public void Dispose()
+    {
+        if (Interlocked.Exchange(ref disposed, 1) == 0)
+        {
+            Ui.Dispose();
+            OnePhone.Release();
+        }
+    }
 
     private async Task Touch(Action<Element> action)
     {
-        Ui.Invoke(() => action(Window.Navigation.ModalStack.LastOrDefault() ?? (Window.Page is Shell shell ? shell.CurrentPage : Window.Page)));
+        Ui.Invoke(() => action(Window.Navigation.ModalStack.LastOrDefault() ?? ShownPage()));
         await Settle();
+    }
+
+    /// <summary>The page under any modal one: the top of Shell's current section, or the window's page.</summary>
+    private Page ShownPage()
+    {
+        if (Window?.Page is not Shell shell)
+        {
+            return Window?.Page;
+        }
+        var section = shell.CurrentItem?.CurrentItem;
+        return section?.Stack.Count > 1 ? section.Stack[^1] : (section?.CurrentItem as IShellContentController)?.Page;
     }
 
     private bool ShowsBusy()
     {
-        var page = Window?.Navigation.ModalStack.LastOrDefault() ?? (Window?.Page is Shell shell ? shell.CurrentPage : Window?.Page);
-        return page != null && Visible(page).Any(e => e is ActivityIndicator { IsRunning: true } or RefreshView { IsRefreshing: true });
+        var page = Window?.Navigation.ModalStack.LastOrDefault() ?? ShownPage();
+        return page != null && Visible(page).Any(e => e is ActivityIndicator { IsRunning: true } or Page { IsBusy: true } or RefreshView { IsRefreshing: true });
     }
 
     private static IEnumerable<IVisualTreeElement> Visible(IVisualTreeElement element)
@@ -294,7 +324,7 @@ public sealed class Phone : IDisposable
         {
             var line = e switch
             {
-                ActivityIndicator { IsRunning: true } => "[busy]",
+                ActivityIndicator { IsRunning: true } or Page { IsBusy: true } => "[busy]",
                 RefreshView { IsRefreshing: true } => "[refreshing]",
                 DatePicker d => $"[{d.AutomationId}: {d.Date:yyyy-MM-dd}]",
                 InputView i => $"[{i.AutomationId}: {(i is Entry { IsPassword: true } ? new string('*', i.Text?.Length ?? 0) : i.Text)}]",
