@@ -126,8 +126,9 @@ public sealed class Phone : IDisposable
     }
 
     /// <summary>
-    /// Waits until the UI thread owes no work (no queued, delayed or unfinished async void work)
-    /// and no busy indicator or refresh spinner is shown, for a few quiet checks in a row.
+    /// Waits until the UI thread owes no work (nothing queued or delayed, no unfinished async void
+    /// method unless a popup on top waits for the person) and no busy indicator or refresh spinner
+    /// is shown, for a few quiet checks in a row.
     /// Returns false when that does not happen within the timeout (default 10 s). Work the app
     /// starts on the thread pool (Task.Run) without showing a busy indicator is not seen: wait for
     /// its result with <see cref="WaitUntil(string, TimeSpan?)"/>.
@@ -142,7 +143,7 @@ public sealed class Phone : IDisposable
                 return false;
             }
             await Task.Delay(20);
-            quiet = Ui.IsIdle && !Ui.Invoke(ShowsBusy) ? quiet + 1 : 0;
+            quiet = Ui.IsIdle && Ui.Invoke(() => (Ui.Operations == 0 || Window?.Navigation.ModalStack.Count > 0) && !ShowsBusy()) ? quiet + 1 : 0;
         }
         return true;
     }

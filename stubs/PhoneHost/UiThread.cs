@@ -8,14 +8,15 @@ namespace PhoneHost;
 /// One thread that runs the app's UI work in order, as the phone's main thread does. It is the
 /// SynchronizationContext of that thread (so awaits in UI code come back to it), the dispatcher
 /// of every bindable object and the provider MAUI asks for one. It counts the work it still owes
-/// (queued actions, delayed actions and async void methods not yet finished) so that a caller can
-/// wait until the app has settled.
+/// (queued and delayed actions) and the async void methods started on it that have not finished,
+/// so that a caller can wait until the app has settled.
 /// </summary>
 public sealed class UiThread : SynchronizationContext, IDispatcher, IDispatcherProvider, IDisposable
 {
     private readonly BlockingCollection<Action> queue = new();
     private readonly Thread thread;
     private int owed;
+    private int operations;
 
     /// <summary>Exceptions the app let escape on the UI thread; a phone would have crashed.</summary>
     public ConcurrentQueue<Exception> Errors { get; } = new();
@@ -26,8 +27,11 @@ public sealed class UiThread : SynchronizationContext, IDispatcher, IDispatcherP
         thread.Start();
     }
 
-    /// <summary>True when nothing is queued, running, delayed or awaited by an async void method.</summary>
+    /// <summary>True when nothing is queued, running or delayed.</summary>
     public bool IsIdle => Volatile.Read(ref owed) == 0;
+
+    /// <summary>Async void methods (event handlers, commands) started on this thread and not finished.</summary>
+    public int Operations => Volatile.Read(ref operations);
 
     public bool IsDispatchRequired => Thread.CurrentThread != thread;
 
@@ -70,9 +74,9 @@ public sealed class UiThread : SynchronizationContext, IDispatcher, IDispatcherP
 
     public override SynchronizationContext CreateCopy() => this;
 
-    public override void OperationStarted() => Interlocked.Increment(ref owed);
+    public override void OperationStarted() => Interlocked.Increment(ref operations);
 
-    public override void OperationCompleted() => Interlocked.Decrement(ref owed);
+    public override void OperationCompleted() => Interlocked.Decrement(ref operations);
 
     /// <summary>Runs the function on the UI thread and waits for its result (exceptions come back to the caller).</summary>
     public T Invoke<T>(Func<T> func)
@@ -100,11 +104,11 @@ public sealed class UiThread : SynchronizationContext, IDispatcher, IDispatcherP
 
     public bool DispatchDelayed(TimeSpan delay, Action action)
     {
-        OperationStarted();
+        Interlocked.Increment(ref owed);
         Task.Delay(delay).ContinueWith(_ =>
         {
             Dispatch(action);
-            OperationCompleted();
+            Interlocked.Decrement(ref owed);
         });
         return true;
     }
