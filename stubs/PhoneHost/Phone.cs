@@ -268,12 +268,17 @@ public sealed class Phone : IDisposable
         return handled;
     }
 
-    /// <summary>Switches the phone off: its UI thread stops and the next phone may start.</summary>
+    /// <summary>
+    /// Switches the phone off: its UI thread stops and the next phone may start. The app's process
+    /// ends with it on a phone, and so do its statics; here the messenger's recipients would live
+    /// on and answer the next phone's messages in its data folder, so they are dropped.
+    /// </summary>
     public void Dispose()
     {
         if (Interlocked.Exchange(ref disposed, 1) == 0)
         {
             Ui.Dispose();
+            CommunityToolkit.Mvvm.Messaging.WeakReferenceMessenger.Default.Reset();
             OnePhone.Release();
         }
     }
