@@ -197,6 +197,10 @@ public sealed class Phone : IDisposable
         var input = elements.FirstOrDefault(e => IsInput(e) && string.Equals(((Element)e).AutomationId, field, StringComparison.OrdinalIgnoreCase))
             ?? elements.SkipWhile(e => !(e is Label l && string.Equals(l.Text?.Trim(), field, StringComparison.OrdinalIgnoreCase))).FirstOrDefault(IsInput)
             ?? throw new InvalidOperationException($"No field '{field}' on the screen.");
+        if (!((VisualElement)input).IsEnabled || input is InputView { IsReadOnly: true })
+        {
+            throw new InvalidOperationException($"Field '{field}' cannot be edited.");
+        }
         switch (input)
         {
             case DatePicker picker:
@@ -230,15 +234,8 @@ public sealed class Phone : IDisposable
             ?? visible.FirstOrDefault(e => TextOf(e)?.Contains(text, StringComparison.OrdinalIgnoreCase) == true)
             ?? throw new InvalidOperationException($"No text '{text}' on the screen.");
         var (view, tap) = TapTarget((Element)shown) ?? throw new InvalidOperationException($"'{text}' cannot be tapped.");
-        var sendTapped = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic);
-        if (sendTapped != null)
-        {
-            sendTapped.Invoke(tap, [view, null]);
-        }
-        else if (tap.Command?.CanExecute(tap.CommandParameter) == true)
-        {
-            tap.Command.Execute(tap.CommandParameter);
-        }
+        // What the platform's gesture handler calls: runs the Command (if it can execute) and raises Tapped.
+        typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(tap, [view, null]);
     });
 
     /// <summary>Pulls the list down: sets IsRefreshing of the first visible RefreshView.</summary>
