@@ -14,7 +14,6 @@ public class PopupView : Popup
 {
     public PopupView(PopupViewModel viewModel)
     {
-        BindingContext = viewModel;
         var ok = new Button { Text = "OK" };
         ok.Clicked += (_, _) => Close();
         Content = new VerticalStackLayout

@@ -1,3 +1,5 @@
+using System.Net;
+using System.Net.Sockets;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
@@ -105,7 +107,10 @@ public sealed class PhoneTests : IAsyncLifetime
         await LogIn("Müller", "100234");
         phone.Dispose();
         var serverUrl = Environment.GetEnvironmentVariable("AtriumServerUrl");
-        Environment.SetEnvironmentVariable("AtriumServerUrl", "http://127.0.0.1:9/");
+        var unused = new TcpListener(IPAddress.Loopback, 0);
+        unused.Start();
+        Environment.SetEnvironmentVariable("AtriumServerUrl", $"http://127.0.0.1:{((IPEndPoint)unused.LocalEndpoint).Port}/");
+        unused.Stop();
         try
         {
             phone = await Phone.StartAsync(data);
