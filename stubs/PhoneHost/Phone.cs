@@ -59,14 +59,16 @@ public sealed class Phone : IDisposable
     /// <summary>
     /// Installs the platform stand-ins, builds the app (default: MobileAboRENLATOR.MauiProgram.CreateMauiApp),
     /// opens its window and waits until the start has settled. The app keeps its files in
-    /// <paramref name="dataDirectory"/> (default: a per-user folder).
+    /// <paramref name="dataDirectory"/> (default: a per-user folder). With <paramref name="online"/>
+    /// false the phone is offline before the app starts.
     /// </summary>
-    public static async Task<Phone> StartAsync(string dataDirectory = null, Func<MauiApp> createApp = null)
+    public static async Task<Phone> StartAsync(string dataDirectory = null, Func<MauiApp> createApp = null, bool online = true)
     {
         createApp ??= MobileAboRENLATOR.MauiProgram.CreateMauiApp;
         dataDirectory ??= Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PhoneHost", createApp.Method.DeclaringType!.Assembly.GetName().Name!);
         await OnePhone.WaitAsync();
         var phone = new Phone(Path.GetFullPath(dataDirectory));
+        phone.connectivity.Online = online;
         try
         {
             phone.Open(createApp);
@@ -124,8 +126,9 @@ public sealed class Phone : IDisposable
     }
 
     /// <summary>
-    /// Waits until the UI thread owes no work (no queued, delayed or unfinished async void work)
-    /// and no busy indicator or refresh spinner is shown, for a few quiet checks in a row.
+    /// Waits until the UI thread owes no work (nothing queued or delayed, no unfinished async void
+    /// method unless a popup on top waits for the person) and no busy indicator or refresh spinner
+    /// is shown, for a few quiet checks in a row.
     /// Returns false when that does not happen within the timeout (default 10 s). Work the app
     /// starts on the thread pool (Task.Run) without showing a busy indicator is not seen: wait for
     /// its result with <see cref="WaitUntil(string, TimeSpan?)"/>.
@@ -140,7 +143,7 @@ public sealed class Phone : IDisposable
                 return false;
             }
             await Task.Delay(20);
-            quiet = Ui.IsIdle && !Ui.Invoke(ShowsBusy) ? quiet + 1 : 0;
+            quiet = Ui.IsIdle && Ui.Invoke(() => (Ui.Operations == 0 || Window?.Navigation.ModalStack.Count > 0) && !ShowsBusy()) ? quiet + 1 : 0;
         }
         return true;
     }
