@@ -16,7 +16,7 @@ public class AccountDataProvider : IAccountDataProvider
     // Loads running side by side read and write the file; one at a time.
     private readonly SemaphoreSlim fileLock = new(1, 1);
 
-    private static string FilePath => Path.Combine(FileSystem.Current.AppDataDirectory, "account.json");
+    private readonly string filePath = Path.Combine(FileSystem.Current.AppDataDirectory, "account.json");
 
     /// <summary>Null when no account has been stored yet.</summary>
     public async Task<Account> GetStoredAccount()
@@ -24,7 +24,7 @@ public class AccountDataProvider : IAccountDataProvider
         await fileLock.WaitAsync();
         try
         {
-            return File.Exists(FilePath) ? JsonSerializer.Deserialize<Account>(await File.ReadAllTextAsync(FilePath)) : null;
+            return File.Exists(filePath) ? JsonSerializer.Deserialize<Account>(await File.ReadAllTextAsync(filePath)) : null;
         }
         finally
         {
@@ -37,8 +37,8 @@ public class AccountDataProvider : IAccountDataProvider
         await fileLock.WaitAsync();
         try
         {
-            Directory.CreateDirectory(FileSystem.Current.AppDataDirectory);
-            await File.WriteAllTextAsync(FilePath, JsonSerializer.Serialize(account));
+            Directory.CreateDirectory(Path.GetDirectoryName(filePath));
+            await File.WriteAllTextAsync(filePath, JsonSerializer.Serialize(account));
         }
         finally
         {

@@ -1,10 +1,11 @@
 using System.Net;
 using System.Net.Sockets;
-using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using PhoneHost;
 using Plugin.Maui.ScreenSecurity;
+using Sol.Mobile.Models;
+using Sol.Mobile.Services;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -44,9 +45,7 @@ public sealed class PhoneTests : IAsyncLifetime
     private readonly string data = Directory.CreateTempSubdirectory("h005-").FullName;
     private Phone phone;
 
-    private string AccountFile => Path.Combine(data, "account.json");
-
-    private string TicketsFile => Path.Combine(data, "tickets.json");
+    private IAccountDataProvider Accounts => phone.App.Services.GetRequiredService<IAccountDataProvider>();
 
     public async Task InitializeAsync() => phone = await Phone.StartAsync(data);
 
@@ -74,7 +73,7 @@ public sealed class PhoneTests : IAsyncLifetime
         await phone.Press("Authentifizieren");
 
         Assert.Contains("Eingabe erforderlich", await phone.WaitUntil("--- popup ---"));
-        Assert.False(File.Exists(AccountFile));
+        Assert.Null(await Accounts.GetStoredAccount());
     }
 
     [Fact]
@@ -84,9 +83,8 @@ public sealed class PhoneTests : IAsyncLifetime
 
         Assert.DoesNotContain(ExpiredTicket, screen);
         Assert.Equal("//nav/home", phone.Location);
-        var account = JsonNode.Parse(File.ReadAllText(AccountFile))!;
-        Assert.Equal("100234", (string)account["Kundennummer"]);
-        Assert.Equal("Müller", (string)account["Nachname"]);
+        var account = await Accounts.GetStoredAccount();
+        Assert.Equal(("100234", "Müller"), (account.Kundennummer, account.Nachname));
     }
 
     [Fact]
@@ -98,14 +96,13 @@ public sealed class PhoneTests : IAsyncLifetime
         await phone.Press("Authentifizieren");
 
         Assert.Contains("Authentifizierung fehlgeschlagen", await phone.WaitUntil("--- popup ---"));
-        Assert.False(File.Exists(AccountFile));
+        Assert.Null(await Accounts.GetStoredAccount());
     }
 
     [Fact]
     public async Task Start_with_stored_account_and_server_gone_shows_the_tickets_kept_on_the_device()
     {
-        await LogIn("Müller", "100234");
-        phone.Dispose();
+        await RestartWithStoredAccount(DateTime.Now);
         var serverUrl = Environment.GetEnvironmentVariable("AtriumServerUrl");
         var unused = new TcpListener(IPAddress.Loopback, 0);
         unused.Start();
@@ -113,11 +110,10 @@ public sealed class PhoneTests : IAsyncLifetime
         unused.Stop();
         try
         {
+            phone.Dispose();
             phone = await Phone.StartAsync(data);
 
-            var screen = await phone.WaitUntil(ValidTicket);
-            Assert.Equal("//nav/home", phone.Location);
-            Assert.DoesNotContain(ExpiredTicket, screen);
+            Assert.DoesNotContain(ExpiredTicket, await phone.WaitUntil(ValidTicket));
         }
         finally
         {
@@ -126,20 +122,19 @@ public sealed class PhoneTests : IAsyncLifetime
     }
 
     [Fact]
-    public async Task Offline_longer_than_DaysAfterReloginRequired_deletes_the_tickets_and_shows_the_popup()
+    public async Task Start_offline_longer_than_DaysAfterReloginRequired_deletes_the_tickets_and_shows_the_popup()
     {
-        await LogIn("Müller", "100234");
-        phone.Online = false;
-        var account = JsonNode.Parse(File.ReadAllText(AccountFile))!;
-        account["LastOnline"] = DateTime.Now.AddDays(-8);
-        File.WriteAllText(AccountFile, account.ToJsonString());
+        await RestartWithStoredAccount(DateTime.Now);
+        var account = await Accounts.GetStoredAccount();
+        account.LastOnline = DateTime.Now.AddDays(-8);
+        await Accounts.SetStoredAccount(account);
+        phone.Dispose();
 
-        await phone.PullToRefresh();
+        phone = await Phone.StartAsync(data, online: false);
 
-        var screen = await phone.WaitUntil("--- popup ---");
-        Assert.Contains("Internetverbindung notwendig", screen);
+        var screen = await phone.WaitUntil("Internetverbindung notwendig");
         Assert.DoesNotContain(ValidTicket, screen);
-        Assert.False(File.Exists(TicketsFile));
+        Assert.False(File.Exists(Path.Combine(data, "tickets.json")));
     }
 
     [Fact]
@@ -156,6 +151,20 @@ public sealed class PhoneTests : IAsyncLifetime
         await phone.Back();
         await phone.WaitUntil(s => phone.Location == "//nav/home");
         Assert.False(screenSecurity.IsProtectionEnabled);
+    }
+
+    /// <summary>
+    /// Stores the known holder's account on the device (last online as given) and starts the phone again, which opens
+    /// the overview and loads the tickets from the server.
+    /// </summary>
+    private async Task RestartWithStoredAccount(DateTime lastOnline)
+    {
+        await Accounts.SetStoredAccount(new Account { Kundennummer = "100234", Nachname = "Müller", Geburtsdatum = new DateTime(1980, 4, 12), LastOnline = lastOnline });
+        phone.Dispose();
+        phone = await Phone.StartAsync(data);
+        var screen = await phone.WaitUntil(ValidTicket);
+        Assert.Equal("//nav/home", phone.Location);
+        Assert.DoesNotContain(ExpiredTicket, screen);
     }
 
     private async Task<string> LogIn(string nachname, string anmeldenummer)

@@ -20,6 +20,9 @@ public class AboApiService : IAboApiService
     private const int TimeoutMilliSeconds = 15000;
 
     private readonly Lazy<AtriumRpcClient> client;
+    private readonly string filePath = Path.Combine(FileSystem.Current.AppDataDirectory, "tickets.json");
+    // Loads running side by side write and read the file; one at a time.
+    private readonly object fileLock = new();
 
     public AboApiService(IAppConfig config)
     {
@@ -31,9 +34,13 @@ public class AboApiService : IAboApiService
             AnonymousConnection.Instance)));
     }
 
-    private static string FilePath => Path.Combine(FileSystem.Current.AppDataDirectory, "tickets.json");
-
-    public void DeleteTicketsFromDevice() => File.Delete(FilePath);
+    public void DeleteTicketsFromDevice()
+    {
+        lock (fileLock)
+        {
+            File.Delete(filePath);
+        }
+    }
 
     public async Task<List<AboTicket>> GetAbos(string abfrageNr, string nachname, DateTime? geburtsdatum)
     {
@@ -59,8 +66,12 @@ public class AboApiService : IAboApiService
             }
 
             holder.Tickets = answer.Payload ?? new List<AboTicket>();
-            Directory.CreateDirectory(FileSystem.Current.AppDataDirectory);
-            await File.WriteAllTextAsync(FilePath, JsonSerializer.Serialize(holder));
+            lock (fileLock)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(filePath));
+                File.WriteAllText(filePath, JsonSerializer.Serialize(holder));
+            }
+
             return holder.Tickets;
         }
         catch (AtriumCommunicationException) when (ReadStored(holder) is { } stored)
@@ -69,9 +80,14 @@ public class AboApiService : IAboApiService
         }
     }
 
-    private static List<AboTicket> ReadStored(StoredTickets holder)
+    private List<AboTicket> ReadStored(StoredTickets holder)
     {
-        var stored = File.Exists(FilePath) ? JsonSerializer.Deserialize<StoredTickets>(File.ReadAllText(FilePath)) : null;
+        StoredTickets stored;
+        lock (fileLock)
+        {
+            stored = File.Exists(filePath) ? JsonSerializer.Deserialize<StoredTickets>(File.ReadAllText(filePath)) : null;
+        }
+
         return stored is not null && stored.Anmeldenummer == holder.Anmeldenummer && stored.Nachname == holder.Nachname
             && stored.Geburtsdatum == holder.Geburtsdatum ? stored.Tickets : null;
     }
