@@ -102,7 +102,7 @@ public sealed class PhoneTests : IAsyncLifetime
     [Fact]
     public async Task Start_with_stored_account_and_server_gone_shows_the_tickets_kept_on_the_device()
     {
-        await RestartWithStoredAccount(DateTime.Now);
+        await RestartWithStoredAccount();
         var serverUrl = Environment.GetEnvironmentVariable("AtriumServerUrl");
         var unused = new TcpListener(IPAddress.Loopback, 0);
         unused.Start();
@@ -124,7 +124,7 @@ public sealed class PhoneTests : IAsyncLifetime
     [Fact]
     public async Task Start_offline_longer_than_DaysAfterReloginRequired_deletes_the_tickets_and_shows_the_popup()
     {
-        await RestartWithStoredAccount(DateTime.Now);
+        await RestartWithStoredAccount();
         var account = await Accounts.GetStoredAccount();
         account.LastOnline = DateTime.Now.AddDays(-8);
         await Accounts.SetStoredAccount(account);
@@ -154,12 +154,12 @@ public sealed class PhoneTests : IAsyncLifetime
     }
 
     /// <summary>
-    /// Stores the known holder's account on the device (last online as given) and starts the phone again, which opens
-    /// the overview and loads the tickets from the server.
+    /// Stores the known holder's account on the device and starts the phone again, which opens the overview and loads
+    /// the tickets from the server.
     /// </summary>
-    private async Task RestartWithStoredAccount(DateTime lastOnline)
+    private async Task RestartWithStoredAccount()
     {
-        await Accounts.SetStoredAccount(new Account { Kundennummer = "100234", Nachname = "Müller", Geburtsdatum = new DateTime(1980, 4, 12), LastOnline = lastOnline });
+        await Accounts.SetStoredAccount(new Account { Kundennummer = "100234", Nachname = "Müller", Geburtsdatum = new DateTime(1980, 4, 12) });
         phone.Dispose();
         phone = await Phone.StartAsync(data);
         var screen = await phone.WaitUntil(ValidTicket);
