@@ -22,6 +22,13 @@ public class Popup : ContentView
         whenClosed.TrySetResult(result);
     }
 
+    /// <summary>Completes the ShowPopupAsync that opened it when its page was popped some other way (the back button).</summary>
+    internal void Dismissed()
+    {
+        closed?.TrySetResult(null);
+        closed = null;
+    }
+
     internal Task<object> Open(INavigation navigation)
     {
         this.navigation = navigation;
@@ -36,7 +43,9 @@ public static class PopupExtensions
     public static async Task<object> ShowPopupAsync(this Page page, Popup popup)
     {
         var whenClosed = popup.Open(page.Navigation);
-        await page.Navigation.PushModalAsync(new ContentPage { Content = popup });
+        var host = new ContentPage { Content = popup };
+        host.Disappearing += (_, _) => popup.Dismissed();
+        await page.Navigation.PushModalAsync(host);
         return await whenClosed;
     }
 }

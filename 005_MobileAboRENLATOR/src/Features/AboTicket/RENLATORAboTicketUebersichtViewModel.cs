@@ -115,7 +115,7 @@ public partial class RENLATORAboTicketUebersichtViewModel : ViewModelBase, IReci
                 aboService.DeleteTicketsFromDevice();
                 Tickets = new ObservableCollection<Sol.Mobile.Module.Abo.Models.AboTicket>();
                 var popup = new PopupView(new PopupViewModel { PopupTitel = "Internetverbindung notwendig", Message = "Ihre Tickets müssen mit einer aktiven Internetverbindung aktualisiert werden." });
-                await Shell.Current.CurrentPage.ShowPopupAsync(popup);
+                await MainThread.InvokeOnMainThreadAsync(() => Shell.Current.CurrentPage.ShowPopupAsync(popup));
             }
             else
             {
