@@ -11,7 +11,6 @@ namespace Atrium.Communication
     using System.Net.Http.Headers;
     using System.Threading;
     using System.Threading.Tasks;
-    using System.Xml.Serialization;
     using Atrium.Authentication;
     using Atrium.Authorization;
     using Atrium.Communication.Parser;
@@ -20,6 +19,7 @@ namespace Atrium.Communication
     using Atrium.Infrastructure.Authentication;
     using Eos.Collections;
     using Eos.Diagnostics;
+    using Eos.Storage;
 
     /// <summary>
     /// The HTTP transport of <see cref="IAtriumClient"/>: sends each request to the path below
@@ -251,7 +251,7 @@ namespace Atrium.Communication
             }
 
             using var stream = new MemoryStream();
-            new XmlSerializer(uploadObject.GetType()).Serialize(stream, uploadObject);
+            XmlSerializerInstanceHolder.Get(uploadObject.GetType()).Serialize(stream, uploadObject);
             var content = new ByteArrayContent(stream.ToArray());
             content.Headers.ContentType = new MediaTypeHeaderValue(ContentTypes.ApplicationXml) { CharSet = "utf-8" };
             return content;
@@ -284,7 +284,7 @@ namespace Atrium.Communication
             {
                 try
                 {
-                    message = ((ServiceAnswer)new XmlSerializer(typeof(ServiceAnswer)).Deserialize(new StringReader(body)))?.ServiceMessage ?? body;
+                    message = ((ServiceAnswer)XmlSerializerInstanceHolder.Get(typeof(ServiceAnswer)).Deserialize(new StringReader(body)))?.ServiceMessage ?? body;
                 }
                 catch (InvalidOperationException)
                 {
