@@ -40,7 +40,7 @@ public sealed class Phone : IDisposable
     public Page CurrentPage => Ui.Invoke(ShownPage);
 
     /// <summary>The modal page on top (a popup), or null.</summary>
-    public Page Modal => Ui.Invoke(() => Window.Navigation.ModalStack.LastOrDefault());
+    public Page Modal => Ui.Invoke(() => Window?.Navigation.ModalStack.LastOrDefault());
 
     /// <summary>The Shell location, e.g. "//login".</summary>
     public string Location => Ui.Invoke(() => (Window.Page as Shell)?.CurrentState?.Location?.OriginalString);
@@ -282,7 +282,7 @@ public sealed class Phone : IDisposable
 
     private async Task Touch(Action<Element> action)
     {
-        Ui.Invoke(() => action(Window.Navigation.ModalStack.LastOrDefault() ?? ShownPage()));
+        Ui.Invoke(() => action(TopPage()));
         await Settle();
     }
 
@@ -297,9 +297,12 @@ public sealed class Phone : IDisposable
         return section?.Stack.Count > 1 ? section.Stack[^1] : (section?.CurrentItem as IShellContentController)?.Page;
     }
 
+    /// <summary>The page touches go to: the popup on top, else the page shown.</summary>
+    private Page TopPage() => Window?.Navigation.ModalStack.LastOrDefault() ?? ShownPage();
+
     private bool ShowsBusy()
     {
-        var page = Window?.Navigation.ModalStack.LastOrDefault() ?? ShownPage();
+        var page = TopPage();
         return page != null && Visible(page).Any(e => e is ActivityIndicator { IsRunning: true } or Page { IsBusy: true } or RefreshView { IsRefreshing: true });
     }
 
