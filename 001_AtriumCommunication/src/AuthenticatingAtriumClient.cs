@@ -215,12 +215,11 @@ namespace Atrium.Communication
             lock (attachedHeaders)
             {
                 // A caller that supplies its own MandantId keeps it, and the tenant id stored here
-                // is then left out. The other stored headers are still appended without checking
-                // for duplicates, so a caller's own ComputerName, UserName or Password ends up
-                // next to the stored one under the same key.
+                // is then left out. The other stored headers are added only where the caller has
+                // not used their key, so a caller's own ComputerName, UserName or Password wins.
                 if (headers.AllKeys.Contains(AtriumHeaderKey.MandantId.ToString()))
                 {
-                    var withoutMandantHeader = attachedHeaders.Where(k => !k.Item1.Equals(AtriumHeaderKey.MandantId.ToString(), StringComparison.Ordinal));
+                    var withoutMandantHeader = attachedHeaders.Where(k => !headers.AllKeys.Contains(k.Item1));
                     headers.Add(withoutMandantHeader);
                     return;
                 }

@@ -28,6 +28,7 @@ public sealed class CredentialDecoratorTests(EchoServer server) : IClassFixture<
         // The caller's own values win over the stored ones.
         Assert.Equal((Environment.MachineName, "Kim &amp; Co", "p&lt;1&gt;", "7"), Sent(new NameValueCollection { { "MandantId", "7" } }));
         Assert.Equal((Environment.MachineName, "Eva", "p&lt;1&gt;", "42"), Sent(new NameValueCollection { { "UserName", "Eva" } }));
+        Assert.Equal((Environment.MachineName, "Eva", "p&lt;1&gt;", "88"), Sent(new NameValueCollection { { "UserName", "Eva" }, { "MandantId", "88" } }));
 
         client.SetLoginInformation(LoginInformation.CreateLoggedOut());
         client.SetAuthentiactionResult(new AuthenticationResult { Account = new Account { Mandant = new Mandant { Id = 42 } } });

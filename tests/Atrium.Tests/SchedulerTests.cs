@@ -34,11 +34,10 @@ public class SchedulerTests
     [Fact]
     public void Day_of_month_is_clamped_to_the_month_and_moves_to_the_next_month_once_passed()
     {
-        var now = DateTime.Now;
-        var firstOfMonth = new DateTime(now.Year, now.Month, 1);
+        // A month in the past, not this one: the month comes from the call time, not the clock.
+        var firstOfMonth = new DateTime(2025, 2, 1);
         var time = new SchedulerTime { IntervallType = SchedulerIntervallType.DayOfMonth, DayOfMonth = 31, DayOfMonthStartTime = Day.AddHours(6).AddMinutes(30) };
-        var lastDay = DateTime.DaysInMonth(now.Year, now.Month);
-        Assert.Equal(firstOfMonth.AddDays(lastDay - 1).AddHours(6).AddMinutes(30), time.NextCall(firstOfMonth));
+        Assert.Equal(new DateTime(2025, 2, 28, 6, 30, 0), time.NextCall(firstOfMonth));
 
         time.DayOfMonth = 1;
         var next = firstOfMonth.AddMonths(1);

@@ -165,12 +165,11 @@ namespace Atrium.DataTransferObjects.Modules.Scheduler {
                 throw new Exception("Fehler Monatstag für Intervall nicht definiert");
             }
 
-            // This month is taken from the system clock, not from callTime, while the next month
-            // below comes from callTime.
-            var daysInMonth = DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);
+            // This month and the next month below both come from callTime.
+            var daysInMonth = DateTime.DaysInMonth(callTime.Year, callTime.Month);
             // Seconds are always 0. Example: DayOfMonth 31 in a 30-day month gives day 30 at
             // DayOfMonthStartTime's hour and minute.
-            DateTime nextCallTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DayOfMonth > daysInMonth ? daysInMonth : DayOfMonth, DayOfMonthStartTime.Hour, DayOfMonthStartTime.Minute, 0);
+            DateTime nextCallTime = new DateTime(callTime.Year, callTime.Month, DayOfMonth > daysInMonth ? daysInMonth : DayOfMonth, DayOfMonthStartTime.Hour, DayOfMonthStartTime.Minute, 0);
             // A call at exactly the planned minute returns that same time, so it counts as due.
             if (callTime <= nextCallTime) {
                 return nextCallTime;
