@@ -11,7 +11,25 @@ for (var i = 0; i < args.Length - 1; i++)
 }
 
 using var phone = await Phone.StartAsync(data, online: !args.Contains("--offline"));
-Console.Write(phone.Screen());
+var gate = new object();
+var shown = phone.Screen();
+var waiting = true;
+Console.Write(shown);
+// A phone's screen updates by itself: while the console waits for a command, it prints the screen again once its text has changed.
+_ = Task.Run(async () =>
+{
+    while (true)
+    {
+        await Task.Delay(200);
+        lock (gate)
+        {
+            if (waiting && phone.Screen() is var screen && screen != shown)
+            {
+                Console.Write(shown = screen);
+            }
+        }
+    }
+});
 const string Help = "commands: fill <field> <value> | press <button> | tap <text> | pull | back | offline | online | show | quit";
 while (Console.ReadLine() is { } line)
 {
@@ -19,6 +37,10 @@ while (Console.ReadLine() is { } line)
     if (parts.Length == 0)
     {
         continue;
+    }
+    lock (gate)
+    {
+        waiting = false;
     }
     var rest = parts.Length > 1 ? parts[1].Trim() : "";
     try
@@ -57,12 +79,16 @@ while (Console.ReadLine() is { } line)
                 break;
             default:
                 Console.WriteLine(Help);
-                continue;
+                break;
         }
     }
     catch (Exception ex)
     {
         Console.WriteLine("! " + ex.Message);
     }
-    Console.Write(phone.Screen());
+    lock (gate)
+    {
+        Console.Write(shown = phone.Screen());
+        waiting = true;
+    }
 }
