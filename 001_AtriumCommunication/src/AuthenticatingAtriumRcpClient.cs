@@ -198,16 +198,17 @@ namespace Atrium.Communication
         /// <inheritdoc />
         public TResponsePayload Post<TResponsePayload>(AtriumModule atriumModule, string methodName, Stream uploadStream, Action<long, long> progressCallbackAction, int? customTimeout = null)
         {
-            // This overload passes the call straight to the wrapped client without going through
-            // AttachHeaders.
-            return client.Post<TResponsePayload>(atriumModule, methodName, uploadStream, progressCallbackAction, customTimeout);
+            // An empty header collection is passed so that the headered overload attaches the
+            // stored headers.
+            return Post<TResponsePayload>(atriumModule, methodName, new NameValueCollection(), uploadStream, progressCallbackAction, customTimeout);
         }
 
         /// <inheritdoc />
         public TResponsePayload Post<TResponsePayload>(AtriumModule atriumModule, string methodName, NameValueCollection headers, Stream uploadStream, Action<long, long> progressCallbackAction, int? customTimeout = null)
         {
-            // This overload passes the caller's headers to the wrapped client as they are, without
-            // going through AttachHeaders.
+            // The headers are attached before the upload; the caller's collection is changed in
+            // place.
+            AttachHeaders(headers);
             return client.Post<TResponsePayload>(atriumModule, methodName, headers, uploadStream, progressCallbackAction, customTimeout);
         }
 

@@ -50,5 +50,8 @@ public sealed class CredentialDecoratorTests(EchoServer server) : IClassFixture<
         Assert.Equal(("J%f6rg+%d6", "p%26w", "UserPassword", "iso-8859-1"), (echo.Header("UserName"), echo.Header("Password"), echo.Header("AuthenticationType"), echo.Header("Encoding")));
         Assert.Equal(("%c4+b", "7"), (echo.Header("Bezeichnung"), echo.Header("MandantId")));
         Assert.Equal(1, statusChanges);
+
+        var upload = rpc.Post<ServiceAnswer<Echo>>(AtriumModule.AboOnlineApp, "Echo", new MemoryStream("a"u8.ToArray()), null).Payload;
+        Assert.Equal(("J%f6rg+%d6", "42"), (upload.Header("UserName"), upload.Header("MandantId")));
     }
 }
