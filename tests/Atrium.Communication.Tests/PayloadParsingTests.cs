@@ -48,5 +48,12 @@ public sealed class PayloadParsingTests(EchoServer server) : IClassFixture<EchoS
 
         Assert.Equal((50000, ContentTypes.ApplicationStream), (echo.Body.Length, echo.Header("Content-Type")));
         Assert.Equal([(20480L, 50000L), (40960L, 50000L), (50000L, 50000L)], progress);
+
+        Assert.Equal(30000, rpc.Post<ServiceAnswer<Echo>>(AtriumModule.AboOnlineApp, "Echo", new Unseekable(Enumerable.Repeat((byte)'a', 30000).ToArray()), null).Payload.Body.Length);
+    }
+
+    private sealed class Unseekable(byte[] data) : MemoryStream(data)
+    {
+        public override bool CanSeek => false;
     }
 }

@@ -153,11 +153,11 @@ namespace Atrium.Communication.Standard.Connections.Content
         /// </returns>
         protected override bool TryComputeLength(out long length)
         {
-            // A missing Content-Length becomes 0. Returning true still claims the length is known,
-            // so the request is sent with that value.
+            // A missing Content-Length becomes 0, and false is returned so the length is treated
+            // as unknown.
             length = this.content.Headers.ContentLength.GetValueOrDefault();
 
-            return true;
+            return this.content.Headers.ContentLength.HasValue;
         }
 
         /// <summary>
