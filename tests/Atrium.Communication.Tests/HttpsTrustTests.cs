@@ -50,6 +50,7 @@ public sealed class HttpsTrustTests
         Assert.False(Valid(expiredLeaf, expiredLeaf.Thumbprint));
         Assert.False(Valid(expiredLeaf, authority.Thumbprint));
         Assert.False(Valid(null, authority.Thumbprint));
+        Assert.False(new HttpsRequestHelperService(new Thumbprints([authority.Thumbprint])).ValidateRemoteCertificate(this, leaf, chain, rejected | SslPolicyErrors.RemoteCertificateNameMismatch));
 
         var service = new HttpsRequestHelperService(new Thumbprints([]));
         var changes = 0;

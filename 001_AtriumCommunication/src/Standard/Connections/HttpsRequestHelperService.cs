@@ -151,7 +151,11 @@ namespace Atrium.Communication.Standard.Connections
                     return true;
                 }
 
-                if (chain != null)
+                // A configured chain element is only trusted when the host name matches and every
+                // signature in the built chain verifies.
+                if (chain != null
+                    && (policyErrors & SslPolicyErrors.RemoteCertificateNameMismatch) == 0
+                    && chain.ChainStatus.All(s => (s.Status & X509ChainStatusFlags.NotSignatureValid) == 0))
                 {
                     foreach (X509ChainElement element in chain.ChainElements)
                     {
