@@ -24,6 +24,10 @@ public class AccessControlTests
         var tree = Tree();
         var clone = tree.DeepClone();
         Assert.Equal(tree, clone);
+        Assert.Equal(tree.GetHashCode(), clone.GetHashCode());
+        clone.Children.Add(new Berechtigung { Id = 4, Token = "extra", ParentId = 1, Level = 1 });
+        Assert.NotEqual(tree, clone);
+        clone.Children.RemoveAt(1);
 
         clone.Children[0].Children[0].Token = "changed";
         Assert.Equal("leaf", tree.Children[0].Children[0].Token);

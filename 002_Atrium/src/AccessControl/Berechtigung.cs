@@ -68,12 +68,15 @@ namespace Atrium.AccessControl
             {
                 if (Children != null && other.Children != null)
                 {
-                    // Each of our children only has to match some child of other; extra children
-                    // on the other side are not checked, so a.Equals(b) may differ from
-                    // b.Equals(a).
+                    // Each child on either side has to match some child on the other side.
                     foreach (var child in Children)
                     {
                         if (!other.Children.Any(oc => child.Equals(oc)))
+                            childrenEqual = false;
+                    }
+                    foreach (var otherChild in other.Children)
+                    {
+                        if (!Children.Any(c => otherChild.Equals(c)))
                             childrenEqual = false;
                     }
                 }
@@ -100,9 +103,8 @@ namespace Atrium.AccessControl
             hash.Add(Level);
             hash.Add(MobilesTerminalLogin);
             hash.Add(UIGroup);
-            // Adds the list reference, not its contents, so equal trees with separate lists
-            // usually hash differently.
-            hash.Add(Children);
+            // Adds only whether the child list is null, empty or filled, which equal trees share.
+            hash.Add(Children == null ? -1 : Children.Count == 0 ? 0 : 1);
             return hash.ToHashCode();
         }
 
