@@ -132,6 +132,8 @@ namespace Atrium.Infrastructure.Configuration
                 TerminalLogEnabled = TerminalLogEnabled,
                 TerminalSamEnabled = TerminalSamEnabled,
                 TerminalSchichtEnabled = TerminalSchichtEnabled,
+                TerminalByteLengthEnabled = TerminalByteLengthEnabled,
+                TerminalBytePerSecondEnabled = TerminalBytePerSecondEnabled,
                 TerminalSettingsEnabled = TerminalSettingsEnabled,
                 TerminalStandortEnabled = TerminalStandortEnabled,
                 TerminalTelefonNummerEnabled = TerminalTelefonNummerEnabled,
