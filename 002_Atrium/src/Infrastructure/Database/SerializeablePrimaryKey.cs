@@ -48,8 +48,8 @@ namespace Atrium.Infrastructure.Database
 
         public readonly bool Equals(SerializeablePrimaryKey other)
         {
-            // Names are compared ignoring case, but GetHashCode hashes them case-sensitively, so
-            // "ID" and "Id" keys can be equal yet hash differently.
+            // Names are compared ignoring case, and GetHashCode hashes them ignoring case too, so
+            // equal "ID" and "Id" keys hash alike.
             return Parameters.SequenceEqual(other.Parameters,
                 (a, b) => a.ParameterName.Equals(b.ParameterName, StringComparison.OrdinalIgnoreCase) && Equals(a.Value, b.Value));
         }
@@ -62,7 +62,7 @@ namespace Atrium.Infrastructure.Database
 
             Parameters.ForEach(p =>
             {
-                hashCodeBuilder.Add(p.ParameterName);
+                hashCodeBuilder.Add(p.ParameterName, StringComparer.OrdinalIgnoreCase);
                 hashCodeBuilder.Add(p.Value);
             });
 
