@@ -175,8 +175,8 @@ namespace Atrium.Infrastructure
         }
 
         /// <summary>
-        /// BuchungskreisId, ExterneReferenzNummer and AktiveVertragsNummer are not copied, and
-        /// neither are the base-class fields. Groups and web data get fresh copies.
+        /// All fields are copied, including the base-class fields. Groups and web data get fresh
+        /// copies.
         /// </summary>
         public AccountOverviewModel DeepClone()
         {
@@ -189,11 +189,19 @@ namespace Atrium.Infrastructure
                 Standort = Standort,
                 AccountName = AccountName,
                 MandantId = MandantId,
+                BuchungskreisId = BuchungskreisId,
                 Aktiv = Aktiv,
                 GueltigAb = GueltigAb,
                 GueltigBis = GueltigBis,
                 AccountKundeKundennummer = AccountKundeKundennummer,
                 Quelle = Quelle,
+                ExterneReferenzNummer = ExterneReferenzNummer,
+                AktiveVertragsNummer = AktiveVertragsNummer,
+                UniqueIdentifier = UniqueIdentifier,
+                UIIdentifier = UIIdentifier,
+                UniqueIdentifierCrossingWithCurrentItem = UniqueIdentifierCrossingWithCurrentItem,
+                IsReadOnly = IsReadOnly,
+                Geloescht = Geloescht,
                 Gruppen = Gruppen.ConvertAll(gruppe => gruppe.DeepClone()),
                 WebAccountData = WebAccountData?.DeepClone(),
             };
