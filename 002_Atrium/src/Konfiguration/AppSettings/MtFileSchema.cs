@@ -33,7 +33,7 @@ namespace Atrium.Konfiguration.AppSettings
         private int countDownloads;
 
         /// <summary>
-        /// Guards StopDownload. StartDownload does not take this lock and uses Interlocked instead.
+        /// Guards StartDownload and StopDownload.
         /// </summary>
         [XmlIgnore]
         private readonly object sync = new();
@@ -377,7 +377,7 @@ namespace Atrium.Konfiguration.AppSettings
 
             set
             {
-                // The setter writes the field directly, without the lock or Interlocked used by
+                // The setter writes the field directly, without the lock used by
                 // StartDownload and StopDownload. Copy uses this setter.
                 activeDownloadCount = value;
             }
@@ -547,8 +547,11 @@ namespace Atrium.Konfiguration.AppSettings
         /// </summary>
         public void StartDownload()
         {
-            // Atomic increment that does not take sync.
-            Interlocked.Increment(ref activeDownloadCount);
+            // Increment under sync, like the decrement in StopDownload.
+            lock (sync)
+            {
+                activeDownloadCount++;
+            }
         }
 
         /// <summary>
