@@ -112,9 +112,9 @@ namespace Atrium
 
             if (exception.InnerException != null)
             {
-                // Inner exceptions are copied recursively and always keep their stack trace,
-                // whatever omitStacktrace was for the outer exception.
-                InnerException = new LightWeightException(exception.InnerException, false);
+                // Inner exceptions are copied recursively with the same omitStacktrace setting
+                // as the outer exception.
+                InnerException = new LightWeightException(exception.InnerException, omitStacktrace);
             }
         }
 
