@@ -120,6 +120,10 @@ public sealed class BenutzerGruppe : DbEntity, ICloner<BenutzerGruppe>, IEquatab
             ErzeugungsDatum = ErzeugungsDatum,
             GueltigAb = GueltigAb,
             GueltigBis = GueltigBis,
+            AllowManualAssignment = AllowManualAssignment,
+            IsVisibleForManualAssignment = IsVisibleForManualAssignment,
+            AllowManualRemoval = AllowManualRemoval,
+            IsVisibleForManualRemoval = IsVisibleForManualRemoval,
             Features = Features.ConvertAll(feature => feature),
             Bereich = Bereich?.DeepClone(),
             ParentBenutzerGruppe = ParentBenutzerGruppe?.DeepClone(),
@@ -153,8 +157,8 @@ public sealed class BenutzerGruppe : DbEntity, ICloner<BenutzerGruppe>, IEquatab
             mandantCheck = true;
         }
 
-        // The manual assignment and removal flags, Quelle, Features and Berechtigungen take no
-        // part in equality, so two groups differing only there compare equal.
+        // Features and Berechtigungen take no part in equality, so two groups differing only
+        // there compare equal.
         return other is not null && Id == other.Id &&
                string.Equals(Bezeichnung, other.Bezeichnung, StringComparison.Ordinal)
                && string.Equals(Beschreibung, other.Beschreibung, StringComparison.Ordinal)
@@ -166,14 +170,19 @@ public sealed class BenutzerGruppe : DbEntity, ICloner<BenutzerGruppe>, IEquatab
                && mandantCheck
                && Bereich == other.Bereich
                && AnzahlToken == other.AnzahlToken
+               && AllowManualAssignment == other.AllowManualAssignment
+               && IsVisibleForManualAssignment == other.IsVisibleForManualAssignment
+               && AllowManualRemoval == other.AllowManualRemoval
+               && IsVisibleForManualRemoval == other.IsVisibleForManualRemoval
+               && Quelle == other.Quelle
                && ParentBenutzerGruppe == other.ParentBenutzerGruppe;
     }
 
     /// <inheritdoc />
     public override int GetHashCode()
     {
-        // The hash mixes the four manual flags and Quelle, which Equals ignores, and Mandant by
-        // its own hash rather than Id and Bezeichnung, so equal groups can hash differently.
+        // The hash mixes Mandant by its own hash rather than Id and Bezeichnung, so equal groups
+        // can hash differently.
         int hashCode = 1646073279;
         hashCode = hashCode * -1521134295 + Id.GetHashCode();
         hashCode = hashCode * -1521134295 + EqualityComparer<Mandant?>.Default.GetHashCode(Mandant);
