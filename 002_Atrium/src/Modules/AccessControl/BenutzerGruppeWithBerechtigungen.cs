@@ -63,7 +63,7 @@ public sealed class BenutzerGruppeWithBerechtigungen : ICloner<BenutzerGruppeWit
         new()
         {
             Berechtigungen = Berechtigungen.ConvertAll(b => b.DeepClone()),
-            Gruppe = Gruppe!.DeepClone(),
+            Gruppe = Gruppe?.DeepClone(),
             Parent = Parent?.DeepClone()
         };
 
