@@ -309,14 +309,13 @@ public sealed class AppMetadata : DbEntity, IEquatable<AppMetadata>, ICloner<App
     /// <inheritdoc />
     public override int GetHashCode()
     {
-        // DbOperation goes into the hash but is not compared in Equals. Two objects that Equals
-        // calls equal can therefore get different hash codes when their DbOperation differs.
+        // DbOperation is not compared in Equals and therefore does not go into the hash.
         var h = new HashCode();
 
-        // HashCode.Add on an array uses the array's reference hash, not its contents. Equal RV
-        // bytes in two separate arrays can therefore hash differently.
-        h.Add(RV);
-        h.Add(DbOperation);
+        // The RV bytes are hashed by content, so equal bytes in two separate arrays hash alike.
+        if (RV != null)
+            foreach (var b in RV)
+                h.Add(b);
         h.Add(PackageName);
         h.Add(DisplayName);
         h.Add(Type);
@@ -330,8 +329,10 @@ public sealed class AppMetadata : DbEntity, IEquatable<AppMetadata>, ICloner<App
         h.Add(VersionName);
         h.Add(Icon);
         h.Add(IconFileExtension);
-        // Dependencies is hashed by reference, while Equals compares it item by item.
-        h.Add(Dependencies);
+        // Dependencies is hashed item by item, as Equals compares it.
+        if (Dependencies != null)
+            foreach (var d in Dependencies)
+                h.Add(d);
         h.Add(SortOrder);
         h.Add(ChangeDate);
 
