@@ -213,10 +213,34 @@ namespace Atrium.Modules.AtriumStamm
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(FileName);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(FileExtension);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(FileType);
-            hashCode = hashCode * -1521134295 + EqualityComparer<byte[]>.Default.GetHashCode(FileData);
+            hashCode = hashCode * -1521134295 + GetFileDataHashCode(FileData);
             hashCode = hashCode * -1521134295 + FileDataLength.GetHashCode();
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Beschreibung);
             return hashCode;
+        }
+
+        /// <summary>
+        /// Berechnet einen inhaltsbasierten Hash-Code der Dateidaten.
+        /// </summary>
+        /// <param name="data">Dateidaten.</param>
+        /// <returns>Hash-Code.</returns>
+        private static int GetFileDataHashCode(byte[] data)
+        {
+            if (data == null)
+            {
+                return 0;
+            }
+
+            unchecked
+            {
+                var hash = 17;
+                foreach (var b in data)
+                {
+                    hash = hash * 31 + b;
+                }
+
+                return hash;
+            }
         }
 
         /// <summary>
