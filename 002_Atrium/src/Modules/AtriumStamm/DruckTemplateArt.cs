@@ -47,6 +47,7 @@ public sealed class DruckTemplateArt : DbEntity
 		{
 			TemplateArt = TemplateArt,
 			Bezeichnung = Bezeichnung,
+			TemplateTyp = TemplateTyp,
 			BereichList = BereichList?.ToArray()
 		};
 	}
