@@ -102,7 +102,7 @@ public sealed class DruckTextbaustein: DbEntity, ICloner<DruckTextbaustein>, IEq
 	/// <inheritdoc/>
 	public override int GetHashCode()
 	{
-		return HashCode.Combine(DbOperation, DruckTextbausteinId, MandantId, Bezeichnung, Inhalte, DruckTemplateArten);
+		return HashCode.Combine(DbOperation, DruckTextbausteinId, MandantId, Bezeichnung, Inhalte?.Count, DruckTemplateArten?.Count);
 	}
 
 	/// <summary>
