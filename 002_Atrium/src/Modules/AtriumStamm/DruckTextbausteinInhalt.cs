@@ -81,6 +81,6 @@ public class DruckTextbausteinInhalt : DbEntity
 	public override int GetHashCode()
 	{
 		// Leaves out InhaltId, in line with Equals.
-		return HashCode.Combine(DbOperation, MandantId, Name, FileId, Filters);
+		return HashCode.Combine(DbOperation, MandantId, Name, FileId, Filters?.Count);
 	}
 }
