@@ -52,19 +52,18 @@ public sealed class ChangePasswordResponse
     public ChangePasswordResponse() { }
 
     /// <summary>
-    /// Builds a RegisterMtAccountResponse, not a ChangePasswordResponse, so the result does not
-    /// have this class's type.
+    /// Builds a ChangePasswordResponse describing a failed password change.
     /// </summary>
-    public static RegisterMtAccountResponse CreateErrorResponse(string message) => new()
+    public static ChangePasswordResponse CreateErrorResponse(string message) => new()
     {
         WasSuccessful = false,
         Message = message
     };
 
     /// <summary>
-    /// Also returns a RegisterMtAccountResponse, like CreateErrorResponse.
+    /// Also returns a ChangePasswordResponse, like CreateErrorResponse.
     /// </summary>
-    public static RegisterMtAccountResponse CreateSuccessResponse(string message) => new()
+    public static ChangePasswordResponse CreateSuccessResponse(string message) => new()
     {
         WasSuccessful = true,
         Message = message
