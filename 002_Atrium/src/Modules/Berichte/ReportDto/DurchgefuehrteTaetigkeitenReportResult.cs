@@ -59,10 +59,10 @@ namespace Atrium.Modules.Berichte.ReportDto
             // Default start is the first day of the month two months back; for example, on 17 May
             // this gives 1 March.
             DateTime from = SearchParameters.DatumVon ?? new DateTime(now.Year, now.Month, 1).AddMonths(-2);
-            DateTime to = SearchParameters.DatumBis ?? now;
+            DateTime to = SearchParameters.DatumBis ?? now.Date;
 
             // Moves the end date to 23:59:59.999 of that day, so the whole last day counts. This
-            // assumes to is at midnight; a default of now already carries the current time.
+            // assumes to is at midnight; a default of now is taken at midnight as well.
             to = to.AddTicks(new TimeSpan(0, 23, 59, 59, 999).Ticks);
 
             return new DateTimeRange(from, to);
