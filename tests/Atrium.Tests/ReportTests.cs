@@ -65,6 +65,9 @@ public class ReportTests
         var days = report.GesamtErgebnis.Monate.Single().Tage.Select(t => t.Day).ToList();
         Assert.Equal(DayOfWeek.Monday, days[0]);
         Assert.Equal(DayOfWeek.Sunday, days[^1]);
+
+        var months = new MonatWochentagReport(Search(new DateTime(2025, 12, 1), new DateTime(2026, 12, 3))).GesamtErgebnis.Monate.Select(m => m.Monat).ToList();
+        Assert.Equal(Enumerable.Range(0, 13).Select(i => new DateTime(2025, 12, 1).AddMonths(i)), months);
     }
 
     private static HazardStationDetailRow Row(string name, int levelOneEarly, int levelFourLate)

@@ -44,9 +44,9 @@ public sealed class DurchgefuehrteTaetigkeitenGruppiertNachMonatWochentagReportR
 
         var dienststelle = new DienststellenGruppierung(bezeichnung);
 
-        // Grouping by month number and then flattening keeps every included month, so the same
-        // month in two years appears twice, once per year, side by side.
-        foreach (var month in SearchDateRange.GetIncludedMonths().GroupBy(im => im.Month).Distinct().SelectMany(x => x))
+        // Every included month is kept in date order, so the same month in two years appears
+        // once per year.
+        foreach (var month in SearchDateRange.GetIncludedMonths())
         {
             var monatsGruppierung = new MonatsGruppierung(month);
             dienststelle.Monate.Add(monatsGruppierung);
