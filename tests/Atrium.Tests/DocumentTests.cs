@@ -37,7 +37,7 @@ public class DocumentTests
     [InlineData(".Pdf", FileType.Pdf)]
     [InlineData(".jpg", FileType.Bild)]
     [InlineData(".HTM", FileType.Html)]
-    [InlineData(".jpeg", FileType.Sonstiges)]
+    [InlineData(".jpeg", FileType.Bild)]
     public void File_type_follows_the_extension(string extension, FileType expected)
     {
         Assert.Equal(expected, DokumentFile.GetFileTypeByExtension(extension));

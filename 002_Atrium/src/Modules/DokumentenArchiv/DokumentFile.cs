@@ -277,7 +277,7 @@ namespace Atrium.Modules.DokumentenArchiv
         public static FileType GetFileTypeByExtension(string extension)
         {
             // Matching ignores case, so ".Pdf" and ".PDF" give the same type; any extension not
-            // listed, including ".jpeg" and ".doc", gives Sonstiges.
+            // listed, including ".doc", gives Sonstiges.
             Assert.NotNull(extension, "extension");
 
             switch (extension.ToUpperInvariant())
@@ -285,6 +285,8 @@ namespace Atrium.Modules.DokumentenArchiv
                 case ".BMP":
                     return FileType.Bild;
                 case ".JPG":
+                    return FileType.Bild;
+                case ".JPEG":
                     return FileType.Bild;
                 case ".PNG":
                     return FileType.Bild;
@@ -354,9 +356,7 @@ namespace Atrium.Modules.DokumentenArchiv
         {
             // Equal instances must give equal hashes; see the notes on Data and RV below.
             var hashCode = 1845024932;
-            // RV is hashed here but ignored by Equals, so two equal files with different RV arrays
-            // can hash differently.
-            hashCode = hashCode * -1521134295 + EqualityComparer<byte[]>.Default.GetHashCode(RV);
+            // RV is ignored by Equals and therefore not hashed.
             hashCode = hashCode * -1521134295 + DbOperation.GetHashCode();
             hashCode = hashCode * -1521134295 + MandantId.GetHashCode();
             hashCode = hashCode * -1521134295 + Id.GetHashCode();
@@ -372,9 +372,8 @@ namespace Atrium.Modules.DokumentenArchiv
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Extension);
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(FullFileName);
             hashCode = hashCode * -1521134295 + FileType.GetHashCode();
-            // The default comparer hashes the array reference, not its bytes, so equal copies of
-            // Data can hash differently.
-            hashCode = hashCode * -1521134295 + EqualityComparer<byte[]>.Default.GetHashCode(Data);
+            // Only the length of Data is hashed, so equal copies of Data hash equally.
+            hashCode = hashCode * -1521134295 + (Data?.Length ?? -1).GetHashCode();
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Barcode);
             return hashCode;
         }
