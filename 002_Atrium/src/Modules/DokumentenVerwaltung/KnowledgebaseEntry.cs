@@ -107,6 +107,9 @@ namespace Atrium.Modules.DokumentenVerwaltung
                 RV = RV.ToArray(),
                 DbOperation = DbOperation,
                 PdfName = PdfName,
+                PdfData = PdfData == null ? null : PdfData.ToArray(),
+                MD5 = MD5,
+                PdfFileSize = PdfFileSize,
             };
         }
     }
