@@ -119,6 +119,6 @@ namespace Atrium.Modules.EmailVerteiler.EmailVerteilerGruppen
       return this.Equals(obj as EmailVerteilerGruppe);
     }
 
-    public override int GetHashCode() => HashCode.Combine(this.Id, this.MandantId, this.Bezeichnung, this.Beschreibung, this.EmailVerteilerEmpfaenger, this.BenutzerGruppen);
+    public override int GetHashCode() => HashCode.Combine(this.Id, this.MandantId, this.Bezeichnung, this.Beschreibung, this.EmailVerteilerEmpfaenger?.Count, this.BenutzerGruppen?.Count);
   }
 }
