@@ -137,6 +137,7 @@ namespace Atrium.Modules.EmailVerteiler.EmailVorlagen
         MandantId = this.MandantId,
         SachbearbeiterAccountName = this.SachbearbeiterAccountName,
         Bezeichnung = this.Bezeichnung,
+        ReadOnly = this.ReadOnly,
         AnlageDatum = this.AnlageDatum,
         DbOperation = this.DbOperation,
         File = file,
@@ -159,7 +160,9 @@ namespace Atrium.Modules.EmailVerteiler.EmailVorlagen
       // unequal.
       if (this.File != null && other.File != null)
       {
-        isFileCompared = this.File.Data.SequenceEqual(other.File.Data);
+        isFileCompared = this.File.Data == null || other.File.Data == null
+          ? this.File.Data == other.File.Data
+          : this.File.Data.SequenceEqual(other.File.Data);
       }
       else if (this.File == null && other.File == null)
       {
