@@ -96,7 +96,7 @@ namespace Atrium.Modules.TaetigkeitenEditor
 				this.Id == other.Id &&
 				this.RV == other.RV &&
 				string.Equals(this.Bezeichnung, other.Bezeichnung, StringComparison.OrdinalIgnoreCase) &&
-				this.Aufgaben.Equals(other.Aufgaben))
+				(this.Aufgaben == other.Aufgaben || (other.Aufgaben != null && this.Aufgaben.SequenceEqual(other.Aufgaben))))
 			{
 				return true;
 			}
