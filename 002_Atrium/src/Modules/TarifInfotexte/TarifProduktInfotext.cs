@@ -116,9 +116,9 @@ namespace Atrium.Modules.TarifInfotexte
 				ProduktKode = this.ProduktKode,
 				MandantId = this.MandantId,
 				Beschreibung = this.Beschreibung,
-				Hinweise = this.Hinweise.ConvertAll(hinweis => hinweis.DeepClone()),
-				Warnungen = this.Warnungen.ConvertAll(warnung => warnung.DeepClone()),
-				Files = this.Files.ConvertAll(file => file.DeepClone()),
+				Hinweise = this.Hinweise?.ConvertAll(hinweis => hinweis.DeepClone()),
+				Warnungen = this.Warnungen?.ConvertAll(warnung => warnung.DeepClone()),
+				Files = this.Files?.ConvertAll(file => file.DeepClone()),
 			};
 			return result;
 		}
