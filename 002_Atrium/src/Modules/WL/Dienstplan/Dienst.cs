@@ -103,9 +103,8 @@ public sealed class Dienst : ICloner<Dienst>, IEquatable<Dienst>
   public override bool Equals(object obj) => Equals(obj as Dienst);
 
   /// <summary>
-  /// The hash is by reference, so two equal shifts can hash differently and do not match as keys in
-  /// hash-based collections.
+  /// The hash is built from the ids and times that take part in equality, so equal shifts hash alike.
   /// </summary>
   [SuppressMessage("Constrained by the type of the ID field.", "CA1065")]
-  public override int GetHashCode() => base.GetHashCode();
+  public override int GetHashCode() => HashCode.Combine(WorkdayId, WorkdaySummaryId, Beginn, Ende);
 }
