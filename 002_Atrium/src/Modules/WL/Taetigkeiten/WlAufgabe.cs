@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Eos;
 
 namespace Atrium.Modules.WL.Taetigkeiten
@@ -34,9 +35,8 @@ namespace Atrium.Modules.WL.Taetigkeiten
 
         public bool Equals(WlAufgabe other)
         {
-            // Werte is compared with List.Equals, which checks for the same list instance rather
-            // than the same contents.
-            return other != null && Eigenschaft.Equals(other.Eigenschaft) && (Werte == null ? other.Werte == null : Werte.Equals(other.Werte));
+            // Werte is compared element by element, so separate lists with the same contents match.
+            return other != null && Eigenschaft.Equals(other.Eigenschaft) && (Werte == null ? other.Werte == null : other.Werte != null && Werte.SequenceEqual(other.Werte));
         }
 
         public override bool Equals(object obj)
@@ -46,8 +46,8 @@ namespace Atrium.Modules.WL.Taetigkeiten
 
         public override int GetHashCode()
         {
-            // The hash mixes the Eigenschaft hash with that of the Werte list object.
-            return HashCode.Combine(Eigenschaft, Werte);
+            // The hash uses the Eigenschaft hash only, so tasks with equal Werte contents hash alike.
+            return HashCode.Combine(Eigenschaft);
         }
     }
 }
