@@ -29,11 +29,11 @@ public sealed class WlEingabenStamm : ICloner<WlEingabenStamm>, IEquatable<WlEin
     }
 
     /// <summary>
-    /// The list comparison is by reference, so two clones with equal entries are not equal.
+    /// The list comparison is by entries, so two clones with equal entries are equal.
     /// </summary>
     public bool Equals(WlEingabenStamm? other)
     {
-        return other != null && Id == other.Id && ListenEintraege.Equals(other.ListenEintraege);
+        return other != null && Id == other.Id && ListenEintraege.SequenceEqual(other.ListenEintraege);
     }
 
     public override bool Equals(object? obj)
@@ -43,6 +43,6 @@ public sealed class WlEingabenStamm : ICloner<WlEingabenStamm>, IEquatable<WlEin
 
     public override int GetHashCode()
     {
-        return HashCode.Combine(Id, ListenEintraege);
+        return HashCode.Combine(Id, ListenEintraege.Count);
     }
 }
