@@ -69,7 +69,7 @@ namespace Atrium.Modules.WL
                 // Each field is folded in as result * 23 + field hash, so the order of the fields
                 // changes the result.
                 result = result * 23 + Id.GetHashCode();
-                result = result * 23 + (Bezeichnung != null ? Bezeichnung.GetHashCode(StringComparison.Ordinal) : 0);
+                result = result * 23 + (Bezeichnung != null ? Bezeichnung.GetHashCode(StringComparison.OrdinalIgnoreCase) : 0);
                 result = result * 23 + ErzeugungsDatum.GetHashCode();
 
                 return result;
