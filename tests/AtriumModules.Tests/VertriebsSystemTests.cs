@@ -151,7 +151,7 @@ public class VertriebsSystemTests
         Assert.Equal("5% + 2,00 €", new ZahlungsAnteil { ProzentAnteil = 5, FesterBetrag = 2 }.ToFriendlyString());
         Assert.Equal("", new ZahlungsAnteil { ProzentAnteil = -1 }.ToFriendlyString());
 
-        Assert.False(new SepaVerwendungszweckTemplate { GueltigAb = DateTime.Today }.IsValidToday());
+        Assert.True(new SepaVerwendungszweckTemplate { GueltigAb = DateTime.Today }.IsValidToday());
         Assert.True(new SepaVerwendungszweckTemplate { GueltigAb = DateTime.Today.AddDays(-1), GueltigBis = DateTime.Today }.IsValidToday());
         Assert.False(new SepaVerwendungszweckTemplate { GueltigBis = DateTime.Today.AddDays(-1) }.IsValidToday());
     }

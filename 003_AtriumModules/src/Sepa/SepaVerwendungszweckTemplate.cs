@@ -48,10 +48,10 @@ public sealed class SepaVerwendungszweckTemplate
     /// <returns></returns>
     public bool IsValidToday()
     {
-        // A template counts only when GueltigAb is missing or lies strictly before today, because
-        // the comparison is <. A template whose GueltigAb is today is reported as not valid. Only
+        // A template counts only when GueltigAb is missing or lies on or before today, because
+        // the comparison is <=. A template whose GueltigAb is today is reported as valid. Only
         // the date parts are compared, so the time of day does not matter.
-        if ( ( GueltigAb.HasValue && GueltigAb.Value.Date < DateTime.Today.Date ) || !GueltigAb.HasValue )
+        if ( ( GueltigAb.HasValue && GueltigAb.Value.Date <= DateTime.Today.Date ) || !GueltigAb.HasValue )
         {
             // GueltigBis is inclusive and a missing GueltigBis means open-ended. With today
             // 10.05., a GueltigBis of 10.05. still returns true, while 09.05. returns false.
