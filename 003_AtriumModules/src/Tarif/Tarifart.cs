@@ -40,12 +40,18 @@ public sealed class Tarifart : DbEntity<int>, IEquatable<Tarifart>, ICloner<Tari
     
     public Tarifart DeepClone()
     {
-        // Copies only id, name and PvOrgId; every other field stays at its default in the clone.
+        // Copies id, name, external flag, organisation ids and key versions into the clone.
         return new Tarifart
         {
             TarifartId = TarifartId,
             Bezeichnung = Bezeichnung,
-            PvOrgId = PvOrgId
+            Extern = Extern,
+            PvOrgId = PvOrgId,
+            PvKeyVersion = PvKeyVersion,
+            ErfOrgId = ErfOrgId,
+            ErfKeyVersion = ErfKeyVersion,
+            BundesweiteErfOrgId = BundesweiteErfOrgId,
+            BundesweiteErfKeyVersion = BundesweiteErfKeyVersion
         };
     }
     
