@@ -390,26 +390,28 @@ public sealed class Anschrift : DbEntity, ICloneable<Anschrift>, IEquatable<Ansc
     public override int GetHashCode()
     {
         // Combines the fields one by one with unchecked int arithmetic that wraps on overflow.
-        // Null strings contribute 0 through EqualityComparer instead of throwing.
+        // Null strings contribute 0 instead of throwing.
         var hashCode = 631675866;
-        hashCode = hashCode * -1521134295 + base.DbOperation.GetHashCode();
-        hashCode = hashCode * -1521134295 + Id.GetHashCode();
-        hashCode = hashCode * -1521134295 + MandantId.GetHashCode();
         hashCode = hashCode * -1521134295 + GueltigAb.GetHashCode();
         hashCode = hashCode * -1521134295 + GueltigBis.GetHashCode();
         hashCode = hashCode * -1521134295 + EqualityComparer<AnschriftArt>.Default.GetHashCode( Art );
-        hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode( Strasse );
-        hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode( HausNummer );
-        hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode( HausNummerZusatz );
+        hashCode = hashCode * -1521134295 + HashIgnoreCase( Strasse );
+        hashCode = hashCode * -1521134295 + HashIgnoreCase( HausNummer );
+        hashCode = hashCode * -1521134295 + HashIgnoreCase( HausNummerZusatz );
         hashCode = hashCode * -1521134295 + EqualityComparer<Land>.Default.GetHashCode( Land );
-        hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode( Postleitzahl );
-        hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode( PostfachNummer );
-        hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode( WohnhaftBeiVorname );
-        hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode( WohnhaftBeiNachname );
-        hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode( WohnhaftBeiFirma );
-        hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode( Ort );
+        hashCode = hashCode * -1521134295 + HashIgnoreCase( Postleitzahl );
+        hashCode = hashCode * -1521134295 + HashIgnoreCase( PostfachNummer );
+        hashCode = hashCode * -1521134295 + HashIgnoreCase( WohnhaftBeiVorname );
+        hashCode = hashCode * -1521134295 + HashIgnoreCase( WohnhaftBeiNachname );
+        hashCode = hashCode * -1521134295 + HashIgnoreCase( WohnhaftBeiFirma );
+        hashCode = hashCode * -1521134295 + HashIgnoreCase( Ort );
         hashCode = hashCode * -1521134295 + IsDeleted.GetHashCode();
         return hashCode;
+    }
+
+    private static int HashIgnoreCase( string? value )
+    {
+        return value is null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode( value );
     }
 
     /// <summary>
