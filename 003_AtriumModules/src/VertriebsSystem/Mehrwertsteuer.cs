@@ -5,8 +5,8 @@ using MessagePack;
 namespace Atrium.Modules.VertriebsSystem
 {
     /// <summary>
-    /// Equality compares version, code, percentage and short name; the tax code feeds the hash but
-    /// not equality.
+    /// Equality compares version, code, percentage and short name; the tax code feeds neither the
+    /// hash nor equality.
     /// </summary>
     [MessagePackObject]
     public sealed class Mehrwertsteuer : CodeLongTextEntity<int>, IEquatable<Mehrwertsteuer>, ICloner<Mehrwertsteuer>
@@ -54,12 +54,9 @@ namespace Atrium.Modules.VertriebsSystem
         {
             var hashCode = 2086550150;
             hashCode = hashCode * -1521134295 + base.GetHashCode();
-            // Precedence puts ?? last, so a null version makes the whole running hash zero rather
-            // than only this term.
-            hashCode = hashCode * -1521134295 + Version?.GetHashCode() ?? 0;
+            // A null version contributes zero for this term only.
+            hashCode = hashCode * -1521134295 + (Version?.GetHashCode() ?? 0);
             hashCode = hashCode * -1521134295 + Prozent.GetHashCode();
-            // Same precedence here: a null tax code resets the accumulated hash to zero.
-            hashCode = hashCode * -1521134295 + SteuerCode?.GetHashCode(StringComparison.Ordinal) ?? 0;
             hashCode = hashCode * -1521134295 + EqualityComparer<string>.Default.GetHashCode(KurzBezeichnung);
 
             return hashCode;
