@@ -135,8 +135,7 @@ public class Produkt : BuchungskreisStringCodeLongTextEntity, IEquatable<Produkt
     public string DisplayText { get { return $"{Code} - {Bezeichnung} Version:{TarifVersionNummer} Id:{ProduktId}"; } }
 
     /// <summary>
-    /// Version, PreisAnteil1, PreisAnteil2 and TarifTyp are not copied, so the clone's tariff
-    /// values read as 0 until Version is set.
+    /// TarifTyp is not copied; the clone shares the original's Version instance.
     /// </summary>
     public Produkt DeepClone() => new()
     {
@@ -149,6 +148,9 @@ public class Produkt : BuchungskreisStringCodeLongTextEntity, IEquatable<Produkt
         IsRabattFaehig = IsRabattFaehig,
         PreisTeil1InCent = PreisTeil1InCent,
         PreisTeil2InCent = PreisTeil2InCent,
+        PreisAnteil1 = PreisAnteil1,
+        PreisAnteil2 = PreisAnteil2,
+        Version = Version,
         HauptProdukt = HauptProdukt,
         ProduktTyp = ProduktTyp?.DeepClone(),
         ProduktArt = ProduktArt?.DeepClone(),
