@@ -36,7 +36,7 @@ namespace Atrium.Modules.VertriebsSystem
                 GueltigAb = GueltigAb,
                 Code = Code,
                 RV = RV,
-                RabattStufen = new List<RabattStufe>(RabattStufen)
+                RabattStufen = RabattStufen == null ? null : new List<RabattStufe>(RabattStufen)
             };
         }
 
