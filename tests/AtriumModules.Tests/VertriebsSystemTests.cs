@@ -35,6 +35,7 @@ public class VertriebsSystemTests
         var privat = new VertragsArt { VertragsTyp = VertragsTyp.Privatkunde };
         Assert.True(privat.HatZahlungsPlan && privat.ZahlungsPlanKontoMassenlaufEnabled && privat.HatProduktZyklusVerlaengerung);
         Assert.False(new VertragsArt { VertragsTyp = VertragsTyp.EbeTarif }.ZahlungsPlanKontoMassenlaufEnabled);
+        Assert.True(new VertragsArt { VertragsTyp = VertragsTyp.EbePkm }.HatZahlungsPlan);
         Assert.False(new VertragsArt { VertragsTyp = VertragsTyp.Grosskunden }.HatProduktZyklusVerlaengerung);
     }
 

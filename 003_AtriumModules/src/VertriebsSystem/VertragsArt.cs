@@ -174,7 +174,7 @@ namespace Atrium.Modules.VertriebsSystem
                                        || VertragsTyp == VertragsTyp.Systemkunde
                                        || VertragsTyp == VertragsTyp.EbeTarif
                                        || VertragsTyp == VertragsTyp.Schueler
-                                       || VertragsTyp == VertragsTyp.Privatkunde;
+                                       || VertragsTyp == VertragsTyp.EbePkm;
 
         /// <summary>
         /// Independent of HatZahlungsPlan. EbeTarif has a payment plan but no account payment plan,
