@@ -7,7 +7,7 @@ using static Atrium.Communication.Tests.Given;
 
 namespace Atrium.Communication.Tests;
 
-/// <summary>Job 7: the credential decorators.</summary>
+/// <summary>The credential decorators.</summary>
 public sealed class CredentialDecoratorTests(EchoServer server) : IClassFixture<EchoServer>
 {
     [Fact]

@@ -9,7 +9,7 @@ using static Atrium.Communication.Tests.Given;
 
 namespace Atrium.Communication.Tests;
 
-/// <summary>Job 9: HTTPS trust by thumbprints and the choice of the handler.</summary>
+/// <summary>HTTPS trust by thumbprints and the choice of the handler.</summary>
 public sealed class HttpsTrustTests
 {
     [Fact]

@@ -4,7 +4,7 @@ using static Atrium.Communication.Tests.Given;
 
 namespace Atrium.Communication.Tests;
 
-/// <summary>Job 8: payload parsing of downloads and uploads with progress.</summary>
+/// <summary>Payload parsing of downloads and uploads with progress.</summary>
 public sealed class PayloadParsingTests(EchoServer server) : IClassFixture<EchoServer>
 {
     [Fact]

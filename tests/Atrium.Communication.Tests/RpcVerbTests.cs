@@ -8,7 +8,7 @@ using static Atrium.Communication.Tests.Given;
 
 namespace Atrium.Communication.Tests;
 
-/// <summary>Job 6: the RPC verbs by module and method through the HTTP transport.</summary>
+/// <summary>The RPC verbs by module and method through the HTTP transport.</summary>
 public sealed class RpcVerbTests(EchoServer server) : IClassFixture<EchoServer>
 {
     [Fact]

@@ -9,7 +9,7 @@ using Atrium.Modules.WL.VerfuegbarkeitsDarstellung.TagVerwaltung;
 
 namespace Atrium.Tests;
 
-// Job 12 (the part in 002): Berechtigung trees, user groups, accounts, BerechtigungSystemConfig.
+// Berechtigung trees, user groups, accounts, BerechtigungSystemConfig.
 public class AccessControlTests
 {
     private static Berechtigung Tree() => new()

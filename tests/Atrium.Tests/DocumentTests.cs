@@ -7,7 +7,7 @@ using MessagePack;
 
 namespace Atrium.Tests;
 
-// Job 14: DokumentFile, Dokument file names, EmailVorlage text and subject, PhotosStorage.
+// DokumentFile, Dokument file names, EmailVorlage text and subject, PhotosStorage.
 public class DocumentTests
 {
     [Fact]

@@ -8,7 +8,7 @@ using Atrium.Modules.VerbindungsToken;
 
 namespace Atrium.Tests;
 
-// Job 15 (the part in 002): keys and value rules.
+// Keys and value rules.
 public class KeyTests
 {
     [Fact]

@@ -11,7 +11,7 @@ using StundeReport = Atrium.Modules.Berichte.ReportDto.Stunde.DurchgefuehrteTaet
 
 namespace Atrium.Tests;
 
-// Job 16: report skeletons (DurchgefuehrteTaetigkeiten*ReportResult) and figures (HazardStation, ExtendedDataTable).
+// Report skeletons (DurchgefuehrteTaetigkeiten*ReportResult) and figures (HazardStation, ExtendedDataTable).
 public class ReportTests
 {
     private static DurchgefuehrteTaetigkeitenSearchContext Search(DateTime von, DateTime bis) => new()

@@ -4,7 +4,7 @@ using Atrium.Modules.Scheduler;
 
 namespace Atrium.Tests;
 
-// Job 13: SchedulerTime.NextCall (cyclic, day of month), SchedulerModule triggers and parameters.
+// SchedulerTime.NextCall (cyclic, day of month), SchedulerModule triggers and parameters.
 public class SchedulerTests
 {
     private static readonly DateTime Day = new(2026, 3, 10);

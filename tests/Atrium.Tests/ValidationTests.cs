@@ -5,7 +5,7 @@ using Atrium.Modules.DokumentenArchiv;
 
 namespace Atrium.Tests;
 
-// Job 17: DTO validation through the Eos annotations with the DataAnnotations Validator.
+// DTO validation through the Eos annotations with the DataAnnotations Validator.
 public class ValidationTests
 {
     private static List<string> Errors(object dto)
