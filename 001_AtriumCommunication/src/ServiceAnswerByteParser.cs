@@ -22,7 +22,7 @@ namespace Atrium.Communication
         /// Compared ignoring case with the response Content-Type to decide whether the body may be
         /// buffered into a byte array.
         /// </summary>
-        public string AllowedContentType => "application/octet-stream";
+        public string AllowedContentType => ContentTypes.ApplicationStream;
 
         public TPayload Parse<TPayload>(ReceivedDataContext context)
         {

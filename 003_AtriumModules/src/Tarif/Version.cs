@@ -53,7 +53,7 @@ public class Version : DbEntity<int>, IEquatable<Version>, ICloner<Version>
     }
     
     [IgnoreMember]
-    public bool IsInactiv => Status == 0;
+    public bool IsInactiv => Status == (int)VersionStatus.Inactiv;
 
 
     public override int GetId() 

@@ -482,7 +482,7 @@ namespace Atrium.Modules.VertriebsSystem
                    && VertragsTyp != VertragsTyp.Flottenkunde
                    && VertragsTyp != VertragsTyp.FlottenkundeKonzern
                    && VertragsTyp != VertragsTyp.FlottenkundeParagraph13b)
-                || string.Equals(zahlWeg.Code, "ÜB", StringComparison.Ordinal);
+                || string.Equals(zahlWeg.Code, ZahlWeg.Ids.Uberweisung, StringComparison.Ordinal);
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ public sealed class PasswordHashResultSerializerV1 : IBinarySerializer<PasswordH
         Assert.NotNull(payload.Salt, $"{nameof(payload)}.{nameof(payload.Salt)}");
         Assert.NotNull(writer, nameof(writer));
 
-        writer.Write(1001337);
+        writer.Write(PasswordDataSerializerFormat.PasswordData);
         writer.Write(Version);
         writer.Write((int)payload.Algorithm);
         writer.Write(payload.Password.Length);
@@ -44,7 +44,7 @@ public sealed class PasswordHashResultSerializerV1 : IBinarySerializer<PasswordH
         var formatType = reader.ReadInt32();
         var version    = reader.ReadString();
 
-        Assert.That(formatType == 1001337, $"Binary Data has the wrong FormatType, expected: 1001337 actual: {formatType}");
+        Assert.That(formatType == PasswordDataSerializerFormat.PasswordData, $"Binary Data has the wrong FormatType, expected: {PasswordDataSerializerFormat.PasswordData} actual: {formatType}");
         Assert.That(string.Equals(version, Version, StringComparison.Ordinal), "Binary Data has the wrong Version, expected: " + Version + " actual: " + version);
 
         var result = new PasswordHashResult

@@ -17,7 +17,7 @@ public sealed class PasswordHashSettingSerializerV1 : IBinarySerializer<Password
         Assert.NotNull(payload.Value, $"{nameof(payload)}.{nameof(payload.Value)}");
         Assert.NotNull(writer, nameof(writer));
 
-        writer.Write(1001338);
+        writer.Write(PasswordDataSerializerFormat.PasswordHashSetting);
         writer.Write(Version);
         writer.Write(payload.Key);
         writer.Write(payload.Value);
@@ -31,7 +31,7 @@ public sealed class PasswordHashSettingSerializerV1 : IBinarySerializer<Password
         var formatType = reader.ReadInt32();
         var version    = reader.ReadString();
 
-        Assert.That(formatType == 1001338, $"Binary Data has the wrong FormatType, expected: 1001338 actual: {formatType}");
+        Assert.That(formatType == PasswordDataSerializerFormat.PasswordHashSetting, $"Binary Data has the wrong FormatType, expected: {PasswordDataSerializerFormat.PasswordHashSetting} actual: {formatType}");
         Assert.That(string.Equals(version, Version, StringComparison.Ordinal), "Binary Data has the wrong Version, expected: " + Version + " actual: " + version);
 
         result.Key                    = reader.ReadString();
