@@ -25,13 +25,12 @@ namespace Atrium.Modules
         /// <summary>
         /// Deserializes base64-encoded data.
         /// </summary>
-        /// <param name="hexData">The binary data encoded as a base64 string.</param>
+        /// <param name="base64Data">The binary data encoded as a base64 string.</param>
         /// <returns>The deserialized photos.</returns>
-        public static IList<Photo> DeserializeFromBase64String(string hexData)
+        public static IList<Photo> DeserializeFromBase64String(string base64Data)
         {
-            // Invalid Base64 throws FormatException; despite the parameter name the text is
-            // Base64, not hex.
-            return Deserialize(Convert.FromBase64String(hexData));
+            // Invalid Base64 throws FormatException.
+            return Deserialize(Convert.FromBase64String(base64Data));
         }
 
         /// <summary>

@@ -63,14 +63,14 @@ namespace Atrium.Modules.TarifInfotexte
 
 			// Each note is added in list order, so reordering the notes changes the hash, just as
 			// it changes the SequenceEqual result. A null list adds nothing.
-			Hinweise?.ForEach(file =>
+			Hinweise?.ForEach(hinweis =>
 			{
-				hc.Add(file);
+				hc.Add(hinweis);
 			});
 
-			Warnungen?.ForEach(file =>
+			Warnungen?.ForEach(warnung =>
 			{
-				hc.Add(file);
+				hc.Add(warnung);
 			});
 
 			Files?.ForEach(file =>

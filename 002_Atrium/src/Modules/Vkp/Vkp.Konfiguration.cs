@@ -230,8 +230,8 @@ public sealed class VkpKonfiguration : DbEntity, IEquatable<VkpKonfiguration>, I
         if (other.FahrzeugTypen.Count != FahrzeugTypen.Count) return false;
         foreach (var fahrzeugTyp in FahrzeugTypen)
         {
-            var mit = other.FahrzeugTypen.Find(x => x.Id == fahrzeugTyp.Id);
-            if (mit?.Equals(fahrzeugTyp) != true) return false;
+            var otherFahrzeugTyp = other.FahrzeugTypen.Find(x => x.Id == fahrzeugTyp.Id);
+            if (otherFahrzeugTyp?.Equals(fahrzeugTyp) != true) return false;
         }
 
         return

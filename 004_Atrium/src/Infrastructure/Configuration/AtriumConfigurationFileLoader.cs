@@ -42,9 +42,9 @@ public sealed class AtriumConfigurationFileLoader : IAtriumConfigurationFileLoad
                     }
                 }
 
-                using XmlReader fileStream = new XmlTextReader (configPath) { XmlResolver = null };
+                using XmlReader xmlReader = new XmlTextReader (configPath) { XmlResolver = null };
                 var             serializer = new XmlSerializer (typeof(TConfig));
-                return (TConfig)serializer.Deserialize (fileStream);
+                return (TConfig)serializer.Deserialize (xmlReader);
             }
 
             return null;

@@ -17,7 +17,7 @@ public sealed class PasswordGenerator : IPasswordGenerator
         using var md5 = MD5.Create();
         var str = serialNumber + date.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
         var hash = BitConverter.ToInt32(md5.ComputeHash(Encoding.ASCII.GetBytes(str)).Take(4).ToArray(), 0);
-        var hash2 = Math.Abs(hash % 10000);
-        return hash2.ToString("0000", CultureInfo.InvariantCulture);
+        var pin = Math.Abs(hash % 10000);
+        return pin.ToString("0000", CultureInfo.InvariantCulture);
     }
 }

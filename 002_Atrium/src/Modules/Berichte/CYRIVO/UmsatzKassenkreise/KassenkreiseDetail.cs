@@ -33,7 +33,7 @@ public sealed class KassenkreiseDetail : IEquatable<KassenkreiseDetail>
     /// Routes through the default comparer so two nulls are equal and a null on one side only is
     /// unequal, without recursing into this operator.
     /// </summary>
-    public static bool operator ==(KassenkreiseDetail? abfahrtsHafen1, KassenkreiseDetail? abfahrtsHafen2) => EqualityComparer<KassenkreiseDetail?>.Default.Equals(abfahrtsHafen1, abfahrtsHafen2);
-    public static bool operator !=(KassenkreiseDetail? abfahrtsHafen1, KassenkreiseDetail? abfahrtsHafen2) => !(abfahrtsHafen1 == abfahrtsHafen2);
+    public static bool operator ==(KassenkreiseDetail? left, KassenkreiseDetail? right) => EqualityComparer<KassenkreiseDetail?>.Default.Equals(left, right);
+    public static bool operator !=(KassenkreiseDetail? left, KassenkreiseDetail? right) => !(left == right);
     #endregion IEquatable
 }

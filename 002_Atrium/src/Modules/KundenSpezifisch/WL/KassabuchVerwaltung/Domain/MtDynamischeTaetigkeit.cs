@@ -47,8 +47,7 @@ namespace Atrium.Modules.KundenSpezifisch.WL.KassabuchVerwaltung.Domain
         /// </summary>
         public bool IsKontrolle()
         {
-            string? filteredBezeichnung = Bezeichnung.ToUpperInvariant();
-            switch (filteredBezeichnung)
+            switch (Bezeichnung.ToUpperInvariant())
             {
                 case "INTENSIVKONTROLLE":
                 case "BAHNSTEIGKONTROLLE":
@@ -67,8 +66,7 @@ namespace Atrium.Modules.KundenSpezifisch.WL.KassabuchVerwaltung.Domain
         /// </summary>
         public bool IsVisible()
         {
-            string filteredBezeichnung = Bezeichnung;
-            switch (filteredBezeichnung)
+            switch (Bezeichnung)
             {
                 case "Warten":
                 case "Anmelden":

@@ -134,10 +134,10 @@ namespace Atrium.Modules.WL.VerfuegbarkeitsDarstellung.GruppenVerwaltung.Domain
         }
         
         /// <inheritdoc cref="IEquatable{T}"/>
-        public bool HasEqualId(VerfuegbarkeitsGruppe otherMitarbeiter)
+        public bool HasEqualId(VerfuegbarkeitsGruppe otherGruppe)
         {
             // Compares only Id; null or a different type never matches.
-            return otherMitarbeiter != null && Id == otherMitarbeiter.Id;
+            return otherGruppe != null && Id == otherGruppe.Id;
         }
 
         /// <inheritdoc cref="IDatenBroadcasterEntity"/>
