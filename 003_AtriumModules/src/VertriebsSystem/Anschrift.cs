@@ -198,7 +198,7 @@ public sealed class Anschrift : DbEntity, ICloneable<Anschrift>, IEquatable<Ansc
         infos.Add( laenderinfo );
 
         var strasseinfo = string.Empty;
-        if ( Art.IsStrasseSichtbar && !string.IsNullOrEmpty( Strasse ) && !string.IsNullOrEmpty( Strasse ) )
+        if ( Art.IsStrasseSichtbar && !string.IsNullOrEmpty( Strasse ) )
         {
             strasseinfo += Strasse + " ";
         }
