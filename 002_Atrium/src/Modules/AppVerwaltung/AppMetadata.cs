@@ -313,9 +313,7 @@ public sealed class AppMetadata : DbEntity, IEquatable<AppMetadata>, ICloner<App
         var h = new HashCode();
 
         // The RV bytes are hashed by content, so equal bytes in two separate arrays hash alike.
-        if (RV != null)
-            foreach (var b in RV)
-                h.Add(b);
+        h.AddBytes(RV);
         h.Add(PackageName);
         h.Add(DisplayName);
         h.Add(Type);

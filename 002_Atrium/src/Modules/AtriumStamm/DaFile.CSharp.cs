@@ -226,21 +226,10 @@ namespace Atrium.Modules.AtriumStamm
         /// <returns>Hash-Code.</returns>
         private static int GetFileDataHashCode(byte[] data)
         {
-            if (data == null)
-            {
-                return 0;
-            }
-
-            unchecked
-            {
-                var hash = 17;
-                foreach (var b in data)
-                {
-                    hash = hash * 31 + b;
-                }
-
-                return hash;
-            }
+            // A null array hashes as an empty one.
+            var hash = new HashCode();
+            hash.AddBytes(data);
+            return hash.ToHashCode();
         }
 
         /// <summary>
