@@ -4,7 +4,10 @@ using Atrium.Infrastructure.Database;
 using Atrium.Konfiguration.AppSettings;
 using Atrium.Modules.Berichte.BerichtVersand;
 using Atrium.Modules.Statistik.Filter;
+using Atrium.Modules.KundenSpezifisch.WL.KassabuchVerwaltung.Domain;
 using Atrium.Modules.VerbindungsToken;
+using Atrium.Modules.WL.PersonalStamm;
+using MessagePack;
 
 namespace Atrium.Tests;
 
@@ -38,13 +41,16 @@ public class KeyTests
     {
         TokenId = id, Key = new VerbindungsTokenKey { AccountName = "a", Token = "t" },
         VerbindungsConnectionInfo = new VerbindungsTokenConnectionInfo { TokenId = id, Key = new VerbindungsTokenKey { AccountName = "a", Token = "t" }, IP = "10.0.0.1" },
+        Account = new WlAccountInfo { AccountId = 3, Nachname = "Doe" },
     };
 
     [Fact]
     public void Connection_token_clone_is_equal_and_token_ids_count()
     {
         var token = Token(1);
-        Assert.True(token.Equals(token.DeepClone()));
+        var clone = token.DeepClone();
+        Assert.True(token.Equals(clone));
+        Assert.NotSame(token.Account, clone.Account);
         Assert.False(token.Equals(Token(2)));
         Assert.False(token.ConnectionInfo.Equals(Token(2).ConnectionInfo));
         Assert.Equal(("10.0.0.1", 1), (token.MtIpAddress, token.MtDatenbankId));
@@ -132,6 +138,26 @@ public class KeyTests
         Assert.Equal("x", AdditionalBerichtVersandConfig.GetFirstConfigOfType<WlKassabuchBerichtDummy>(new[] { copy }).Wert);
         Assert.Null(new AdditionalBerichtVersandConfig { ConfigXml = config.ConfigXml }.Config);
         Assert.Equal(string.Empty, new AdditionalBerichtVersandConfig().TypeString);
+    }
+
+    [Fact]
+    public void Report_config_clone_owns_its_interval()
+    {
+        var config = new BerichtVersandConfig { Intervall = new BerichtVersandIntervall { DatumTag = 1 } };
+        var clone = config.DeepClone();
+        clone.Intervall.DatumTag = 15;
+
+        Assert.Equal(1, config.Intervall.DatumTag);
+        Assert.NotEqual(config, clone);
+    }
+
+    [Fact]
+    public void Replacement_ticket_fee_survives_message_pack()
+    {
+        var fee = new MtErsatzFahrschein { Betrag = 105, ErsatzfahrscheinNummer = "E1", Linie = "U1", VorfallZeit = new DateTime(2026, 3, 1, 8, 0, 0, DateTimeKind.Utc) };
+        var read = MessagePackSerializer.Deserialize<MtErsatzFahrschein>(MessagePackSerializer.Serialize(fee));
+
+        Assert.Equal((105m, "E1", "U1", fee.VorfallZeit), (read.Betrag, read.ErsatzfahrscheinNummer, read.Linie, read.VorfallZeit));
     }
 }
 

@@ -116,7 +116,7 @@ public sealed class VerbindungsToken : IVerbindungsToken, ICloner<IVerbindungsTo
     /// <returns></returns>
     public IVerbindungsToken DeepClone()
     {
-        // Only key, identity, dates and connection info are copied. Account, the terminal
+        // Only key, identity, dates, account and connection info are copied. The terminal
         // properties and Test keep their defaults in the clone.
         return new VerbindungsToken
         {
@@ -133,6 +133,7 @@ public sealed class VerbindungsToken : IVerbindungsToken, ICloner<IVerbindungsTo
             OS = OS,
             ErstellungsDatum = ErstellungsDatum,
             GueltigkeitsEnde = GueltigkeitsEnde,
+            Account = Account?.DeepClone(),
             VerbindungsConnectionInfo = ConnectionInfo.DeepClone() as VerbindungsTokenConnectionInfo,
         };
     }

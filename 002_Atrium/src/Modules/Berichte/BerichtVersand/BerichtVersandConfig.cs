@@ -68,7 +68,7 @@ public sealed class BerichtVersandConfig : DbEntity, Eos.ICloner<BerichtVersandC
         GueltigAb = GueltigAb,
         GueltigBis = GueltigBis,
         LastExport = LastExport,
-        Intervall = Intervall,
+        Intervall = Intervall?.DeepClone()!,
         EmailVorlage = EmailVorlage?.DeepClone()!,
         EmailVerteilerGruppen = new(EmailVerteilerGruppen),
         AdditionalConfigs = new(AdditionalConfigs),

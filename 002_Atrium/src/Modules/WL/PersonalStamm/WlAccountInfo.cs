@@ -37,6 +37,11 @@ public sealed class WlAccountInfo : IEquatable<WlAccountInfo>
                string.Equals(BenutzerGruppe, other.BenutzerGruppe, StringComparison.OrdinalIgnoreCase);
     }
 
+    /// <summary>
+    /// All members are strings or values, so a member-wise copy is a deep one.
+    /// </summary>
+    public WlAccountInfo DeepClone() => (WlAccountInfo)MemberwiseClone();
+
     public override bool Equals(object? obj)
     {
         return Equals(obj as WlAccountInfo);

@@ -3,13 +3,12 @@ using MessagePack;
 namespace Atrium.Modules.KundenSpezifisch.WL.KassabuchVerwaltung.Domain
 {
     /// <summary>
-    /// Fee for a replacement ticket. Its Key(6) number is also used by the base class's
-    /// VorfallZeit.
+    /// Fee for a replacement ticket. Its keys are kept apart from the base keys 1 to 6.
     /// </summary>
     [MessagePackObject]
     public sealed class MtErsatzFahrschein : EingenommeneGebuehr
     {
-        [Key(6)]
+        [Key(10)]
         public string ErsatzfahrscheinNummer { get; set; }
 
         [Key(7)]
