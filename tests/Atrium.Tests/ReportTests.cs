@@ -5,6 +5,7 @@ using Atrium.Modules.Datenkorrektur;
 using Atrium.Modules.TaetigkeitenEditor;
 using Atrium.Modules.WL;
 using Atrium.Modules.WL.GefaehrdungsRaster;
+using Atrium.Modules.WL.Taetigkeiten;
 using MonatReport = Atrium.Modules.Berichte.ReportDto.Monat.DurchgefuehrteTaetigkeitenGruppiertNachMonatReportResult;
 using MonatWochentagReport = Atrium.Modules.Berichte.ReportDto.MonatWochenTag.DurchgefuehrteTaetigkeitenGruppiertNachMonatWochentagReportResult;
 using StundeReport = Atrium.Modules.Berichte.ReportDto.Stunde.DurchgefuehrteTaetigkeitenGruppiertNachStundeReportResult;
@@ -68,6 +69,15 @@ public class ReportTests
 
         var months = new MonatWochentagReport(Search(new DateTime(2025, 12, 1), new DateTime(2026, 12, 3))).GesamtErgebnis.Monate.Select(m => m.Monat).ToList();
         Assert.Equal(Enumerable.Range(0, 13).Select(i => new DateTime(2025, 12, 1).AddMonths(i)), months);
+    }
+
+    [Fact]
+    public void Activity_with_start_and_end_is_finished()
+    {
+        var taetigkeit = new WlTaetigkeit { Start = new DateTime(2026, 1, 5, 8, 0, 0) };
+        Assert.Equal(TaetigkeitenStatus.Begonnen, taetigkeit.Status);
+        taetigkeit.End = taetigkeit.Start.Value.AddHours(1);
+        Assert.Equal(TaetigkeitenStatus.Beendet, taetigkeit.Status);
     }
 
     private static HazardStationDetailRow Row(string name, int levelOneEarly, int levelFourLate)

@@ -26,8 +26,8 @@ namespace Atrium.Modules.WL.Taetigkeiten
         public int? PersonalNummer { get; set; }
 
         /// <summary>
-        /// No Start and no End gives NichtBegonnen; otherwise a set Start gives Begonnen, even if
-        /// End is also set, and only End alone gives Beendet.
+        /// No Start and no End gives NichtBegonnen; otherwise a set End gives Beendet, and Start
+        /// alone gives Begonnen.
         /// </summary>
         public TaetigkeitenStatus Status
         {
@@ -36,7 +36,7 @@ namespace Atrium.Modules.WL.Taetigkeiten
                 if (!Start.HasValue && !End.HasValue)
                     return TaetigkeitenStatus.NichtBegonnen;
 
-                return Start.HasValue ? TaetigkeitenStatus.Begonnen : TaetigkeitenStatus.Beendet;
+                return End.HasValue ? TaetigkeitenStatus.Beendet : TaetigkeitenStatus.Begonnen;
             }
         }
 
