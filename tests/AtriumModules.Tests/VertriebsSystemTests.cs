@@ -130,8 +130,12 @@ public class VertriebsSystemTests
         Assert.False(konto.ValidToday());
         Assert.False(new KontoVerbindung { GueltigAb = DateTime.Today.AddDays(1) }.ValidToday());
 
+        konto.KundeKey = new KundeKey(1, 2, 3);
         var clone = konto.Clone();
         Assert.True(konto.Equals(clone));
+        clone.SetForUpdate();
+        clone.RV = new byte[] { 1 };
+        Assert.Equal(konto.GetHashCode(), clone.GetHashCode());
         clone.GueltigBis = null;
         clone.LetzteAbbuchung = DateTime.Today;
         Assert.False(konto.Equals(clone));

@@ -228,13 +228,11 @@ namespace Atrium.Modules.VertriebsSystem
         }
 
         /// <summary>
-        /// Includes RV, DbOperation and the computed ObjectKey as well as the compared fields.
+        /// Like Equals, leaves out RV and DbOperation; adds the computed ObjectKey.
         /// </summary>
         public override int GetHashCode()
         {
             int hashCode = -1056535903;
-            hashCode = hashCode * -1521134295 + EqualityComparer<byte[]>.Default.GetHashCode(RV);
-            hashCode = hashCode * -1521134295 + DbOperation.GetHashCode();
             hashCode = hashCode * -1521134295 + EqualityComparer<KundeKey>.Default.GetHashCode(KundeKey);
             hashCode = hashCode * -1521134295 + GueltigAb.GetHashCode();
             hashCode = hashCode * -1521134295 + ObjectKey.GetHashCode();
