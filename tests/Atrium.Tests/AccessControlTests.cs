@@ -77,8 +77,10 @@ public class AccessControlTests
     [Fact]
     public void WlAccount_clone_copies_the_location_tag()
     {
-        var account = new WlAccount { Email = "a@b.c", AlternatingLocationTag = new NFCTag { TagId = "T1", RV = new byte[] { 9 } } };
+        var account = new WlAccount { Email = "a@b.c", KeineDienstdaten = true, AlternatingLocationTag = new NFCTag { TagId = "T1", RV = new byte[] { 9 } } };
         var clone = account.DeepClone();
+
+        Assert.True(clone.KeineDienstdaten);
 
         Assert.Equal("T1", clone.AlternatingLocationTag.TagId);
         Assert.NotSame(account.AlternatingLocationTag, clone.AlternatingLocationTag);

@@ -68,8 +68,8 @@ public sealed class WlAccount : Account, ICloner<WlAccount>
     }
 
     /// <summary>
-    /// Copies only the members listed; GeburtsDatum aside, base members other than Email and TelNr,
-    /// and KeineDienstdaten, are left at their defaults.
+    /// Copies only the members listed; base members other than Email and TelNr are left at their
+    /// defaults.
     /// </summary>
     public WlAccount DeepClone()
     {
@@ -84,6 +84,7 @@ public sealed class WlAccount : Account, ICloner<WlAccount>
             AlternatingLocationTag = AlternatingLocationTag?.DeepClone(),
             DienstStellen = DienstStellen.Select(dienststelle => dienststelle?.DeepClone()).ToList(),
             DebitorenNummer = DebitorenNummer,
+            KeineDienstdaten = KeineDienstdaten,
             Email = Email,
             TelNr = TelNr,
             HandyNr = HandyNr
